@@ -1,0 +1,7 @@
+namespace WMS.BLL
+{
+    public interface IReadMaxBarCode
+    {
+         string GetMaxBarCode(int useType);
+    }
+}

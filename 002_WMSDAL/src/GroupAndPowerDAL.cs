@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using WMS.Model;
+using WMS.Library;
+
+namespace WMS.DAL
+{
+    /// <summary>
+    /// Links between user groups and permissions.
+    /// </summary>
+    public class GroupAndPowerDAL : IDAL
+    {
+        public int Insert(GroupAndPowerModel powerModel)
+        {
+            int row = Helper.ExecuteNonQuery("GroupAndPowerMap.InsertOne", powerModel);
+            return row;
+        }
+
+        public int Delete(GroupAndPowerModel powerModel)
+        {
+            int row = Helper.ExecuteNonQuery("GroupAndPowerMap.DeletePower", powerModel);
+            return row;
+        }
+        /// <summary>
+        /// 删除一个组拥有的所有权限 
+        /// </summary>
+        /// <param name="grouId"></param>
+        /// <returns></returns>
+        public int DeleteGroupAllPower(int grouId)
+        {
+            // The group id is passed as a bare int parameter rather than as a model.
+            int row = Helper.ExecuteNonQuery("GroupAndPowerMap.DeleteGroupAllPower", grouId);
+            return row;
+        }
+        /// <summary>
+        /// 查询一个组拥有的所有权限 
+        /// </summary>
+        /// <param name="userGroup"></param>
+        /// <returns></returns>
+        public IList<GroupAndPowerModel> SelectOneGroupPower(UserGroupModel userGroup)
+        {
+            return Helper.QueryForList<GroupAndPowerModel>("GroupAndPowerMap.SelectOneGroupPower", userGroup);
+        }
+
+        /// <summary>
+        /// 查询一个用户所在的所有组拥的权限 
+        /// </summary>
+        /// <param name="userGroups"></param>
+        /// <param name="userId"></param>
+        /// <returns></returns>
+        public IList<UserAndPowerModel> SelectGroupAllPowers(IList<UserGroupModel> userGroups, int userId)
+        {
+            IList<UserAndPowerModel> userAndPowerTempList = null;
+            IList<UserAndPowerModel> groupAllPower = new List<UserAndPowerModel>();            
+            Helper.ExecuteBatch(() => { 
+            foreach (UserGroupModel userGroup in userGroups)
+            {
+                userAndPowerTempList = Helper.QueryForList<UserAndPowerModel>("GroupAndPowerMap.SelectOneGroupPower", userGroup);
+                foreach (UserAndPowerModel userAndPower in userAndPowerTempList)
+                {
+                    // Contains relies on the equality defined by UserAndPowerModel; only new
+                    // entries get the user id stamped on them.
+                    if (!groupAllPower.Contains(userAndPower))
+                    {
+                        userAndPower.UserId = userId;
+                        groupAllPower.Add(userAndPower);
+                    }
+                }
+            }
+            });
+            return groupAllPower;
+        }
+    }
+}
