@@ -153,7 +153,7 @@ namespace WMS.DAL
                     stockList = stockDal.SelectForBarCodeAndCreateNumber(dic);
                     // Picks stock rows for the line's quantity in policy order; the callback
                     // updates each row's used quantity as stock is claimed.
-                    stockLastList = locationPolicyDal.GetLastStock(stockList, model, stockDal.UpdateStockUseNumber);
+                    stockLastList = locationPolicyDal.GetLastStock(stockList, model, (stock) => { stockDal.UpdateStockUseNumber(stock); });
                     foreach (StockModel stockLast in stockLastList)
                     {
                         // Each assigned location must insert exactly one row, otherwise the
@@ -243,7 +243,7 @@ namespace WMS.DAL
                     dic.Add("CreateNumber", model.CreateNumber);
                     dic.Add("WareHouseId", viewCheckOutModel.WareHouseId);
                     stockList = stockDal.SelectForBarCodeAndCreateNumber(dic);
-                    stockLastList = locationPolicyDal.GetLastStock(stockList, model, stockDal.UpdateStockUseNumber);
+                    stockLastList = locationPolicyDal.GetLastStock(stockList, model, (stock) => { stockDal.UpdateStockUseNumber(stock); });
                     foreach (StockModel stockLast in stockLastList)
                     {
                         if (toLocationDal.Insert(locationPolicyDal.GetLocationModel(stockLast, model)) != 1)

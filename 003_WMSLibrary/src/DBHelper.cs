@@ -104,6 +104,11 @@ namespace WMS.Library
         /// <returns>受影响的行数</returns>
         public abstract int ExecuteNonQuery(string sqlName, object obj);
 
+        public int ExecuteNonQuery(string sqlName)
+        {
+            return ExecuteNonQuery(sqlName, null);
+        }
+
         /// <summary>
         /// 执行一个无返回值结果集 如：Insert Update Delete
         /// </summary>
@@ -120,6 +125,11 @@ namespace WMS.Library
         /// <param name="obj">嵌套对象，类对象</param>
         /// <returns>返回List</returns>
         public abstract IList<T> QueryForList<T>(string sqlName, object obj) where T : new();
+
+        public IList<T> QueryForList<T>(string sqlName) where T : new()
+        {
+            return QueryForList<T>(sqlName, null);
+        }
 
         /// <summary>
         /// 查询数据结果集  返回DataTable对象

@@ -12,7 +12,7 @@ namespace WMS.Library
         {
             try
             {
-                HttpWebRequest Myrq = (HttpWebRequest)WebRequest.Create(URL);
+                HttpWebRequest Myrq = (HttpWebRequest)System.Net.WebRequest.Create(URL);
                 HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
                 if (prog != null)
