@@ -1,0 +1,1 @@
+-- History database (HistoryConString): the archive tables, shaped as the main ones.

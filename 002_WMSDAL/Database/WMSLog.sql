@@ -1,0 +1,1 @@
+-- Log database (LogConString): the operation log.
