@@ -17,3 +17,165 @@ INSERT INTO DateNumber (UseType, DateNow, DateNO, StartStr, MaxLong, AppName) VA
 INSERT INTO DateNumber (UseType, DateNow, DateNO, StartStr, MaxLong, AppName) VALUES (4, '2000-01-01', 0, 'JH', 4, N'拣货单');
 INSERT INTO DateNumber (UseType, DateNow, DateNO, StartStr, MaxLong, AppName) VALUES (9, '2000-01-01', 0, 'CY', 4, N'差异单')
 GO
+CREATE TABLE Users (
+  UserId int IDENTITY(1,1) PRIMARY KEY,
+  UserName nvarchar(50) NOT NULL UNIQUE,
+  Password nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE UserGroup (
+  GroupId int IDENTITY(1,1) PRIMARY KEY,
+  GroupName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE UserAndGroup (
+  Id int IDENTITY(1,1) PRIMARY KEY,
+  UserId int NOT NULL REFERENCES Users(UserId),
+  GroupId int NOT NULL REFERENCES UserGroup(GroupId),
+  AddDate datetime NOT NULL
+)
+GO
+CREATE TABLE TreeView (
+  TreeId int NOT NULL PRIMARY KEY,
+  Name nvarchar(50) NOT NULL,
+  IsShowMainTree int NOT NULL DEFAULT 1,
+  ParentId int NOT NULL DEFAULT 0,
+  AddDate datetime NOT NULL,
+  UpdateDate datetime NOT NULL,
+  ApplicationName nvarchar(100) NULL,
+  OrderBy int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE UserAndPower (
+  Id int IDENTITY(1,1) PRIMARY KEY,
+  UserId int NOT NULL REFERENCES Users(UserId),
+  TreeId int NOT NULL REFERENCES TreeView(TreeId),
+  AddDate datetime NOT NULL
+)
+GO
+CREATE TABLE GroupAndPower (
+  Id int IDENTITY(1,1) PRIMARY KEY,
+  GroupId int NOT NULL REFERENCES UserGroup(GroupId),
+  TreeId int NOT NULL REFERENCES TreeView(TreeId),
+  AddDate datetime NOT NULL
+)
+GO
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (1, N'基础资料', 1, 0, '2000-01-01', '2000-01-01', NULL, 1);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (2, N'入库管理', 1, 0, '2000-01-01', '2000-01-01', NULL, 2);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (3, N'出库管理', 1, 0, '2000-01-01', '2000-01-01', NULL, 3);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (4, N'系统管理', 1, 0, '2000-01-01', '2000-01-01', NULL, 4);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (11, N'仓库设置', 1, 1, '2000-01-01', '2000-01-01', 'WareHouse', 11);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (12, N'商品资料', 1, 1, '2000-01-01', '2000-01-01', 'Ware', 12);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (21, N'入库单', 1, 2, '2000-01-01', '2000-01-01', 'CheckIn', 21);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (22, N'上架', 1, 2, '2000-01-01', '2000-01-01', 'ToCell', 22);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (31, N'出库单', 1, 3, '2000-01-01', '2000-01-01', 'CheckOut', 31);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (41, N'职员管理', 1, 4, '2000-01-01', '2000-01-01', 'Users', 41);
+INSERT INTO TreeView (TreeId, Name, IsShowMainTree, ParentId, AddDate, UpdateDate, ApplicationName, OrderBy) VALUES (42, N'数据库备份', 0, 4, '2000-01-01', '2000-01-01', 'DBBack', 42)
+GO
+CREATE TABLE DBBackLogType (
+  TypeId int NOT NULL PRIMARY KEY,
+  TypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE DBBackLog (
+  BackId int IDENTITY(1,1) PRIMARY KEY,
+  SSID nvarchar(50) NOT NULL,
+  TypeId int NOT NULL REFERENCES DBBackLogType(TypeId),
+  BackDate datetime NOT NULL,
+  BackSize real NOT NULL DEFAULT 0,
+  BeginName nvarchar(50) NULL,
+  BackName nvarchar(200) NULL,
+  Message nvarchar(500) NULL
+)
+GO
+INSERT INTO DBBackLogType (TypeId, TypeName) VALUES (1, N'手动备份');
+INSERT INTO DBBackLogType (TypeId, TypeName) VALUES (2, N'自动备份')
+GO
+CREATE TABLE WorkFolwer (
+  WorkFolwerType int NOT NULL PRIMARY KEY,
+  WorkFolwerValue int NOT NULL
+)
+GO
+INSERT INTO WorkFolwer (WorkFolwerType, WorkFolwerValue) VALUES (1, 0);
+INSERT INTO WorkFolwer (WorkFolwerType, WorkFolwerValue) VALUES (2, 0)
+GO
+CREATE TABLE WareBarCodeCreate (
+  BarCode bigint NOT NULL
+)
+GO
+INSERT INTO WareBarCodeCreate (BarCode) VALUES (690001)
+GO
+CREATE TABLE BarCodeUseObject (
+  ObjectId int NOT NULL PRIMARY KEY,
+  ObjectName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO BarCodeUseObject (ObjectId, ObjectName) VALUES (1, N'商品');
+INSERT INTO BarCodeUseObject (ObjectId, ObjectName) VALUES (2, N'储位');
+INSERT INTO BarCodeUseObject (ObjectId, ObjectName) VALUES (3, N'托盘')
+GO
+CREATE TABLE OrderSetPrint (
+  OrderTypeId int NOT NULL PRIMARY KEY,
+  OrderTypeName nvarchar(50) NOT NULL,
+  PrinterName nvarchar(100) NULL,
+  FileName nvarchar(100) NULL,
+  IsEdit int NOT NULL DEFAULT 0
+)
+GO
+INSERT INTO OrderSetPrint (OrderTypeId, OrderTypeName, FileName, IsEdit) VALUES (1, N'入库单', 'CheckIn.frx', 1);
+INSERT INTO OrderSetPrint (OrderTypeId, OrderTypeName, FileName, IsEdit) VALUES (2, N'出库单', 'CheckOut.frx', 1);
+INSERT INTO OrderSetPrint (OrderTypeId, OrderTypeName, FileName, IsEdit) VALUES (4, N'拣货单', 'LibraryOrder.frx', 1)
+GO
+CREATE TABLE Site (
+  SiteId int IDENTITY(1,1) PRIMARY KEY,
+  SiteName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO Site (SiteName) VALUES (N'本地站');
+INSERT INTO Site (SiteName) VALUES (N'外地站')
+GO
+CREATE TABLE TypeList (
+  TypeName nvarchar(50) NOT NULL,
+  TypeValue int NOT NULL,
+  UseID int NOT NULL
+)
+GO
+INSERT INTO TypeList (TypeName, TypeValue, UseID) VALUES (N'托盘', 1, 1);
+INSERT INTO TypeList (TypeName, TypeValue, UseID) VALUES (N'虚拟托盘', 2, 1);
+INSERT INTO TypeList (TypeName, TypeValue, UseID) VALUES (N'入库单', 1, 2);
+INSERT INTO TypeList (TypeName, TypeValue, UseID) VALUES (N'出库单', 2, 2);
+INSERT INTO TypeList (TypeName, TypeValue, UseID) VALUES (N'采购单', 3, 2)
+GO
+CREATE TABLE CheckInStatus (
+  CheckInStatusId int NOT NULL PRIMARY KEY,
+  CheckInStatusName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckInStatus VALUES (0, N'未验收');
+INSERT INTO CheckInStatus VALUES (1, N'通过');
+INSERT INTO CheckInStatus VALUES (2, N'验收中');
+INSERT INTO CheckInStatus VALUES (3, N'验收完成');
+INSERT INTO CheckInStatus VALUES (4, N'上架中');
+INSERT INTO CheckInStatus VALUES (5, N'上架完成')
+GO
+CREATE TABLE CheckOutStatus (
+  CheckOutStatusId int NOT NULL PRIMARY KEY,
+  CheckOutStatusName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckOutStatus VALUES (0, N'未指定储位');
+INSERT INTO CheckOutStatus VALUES (1, N'已指定储位');
+INSERT INTO CheckOutStatus VALUES (2, N'拣货单已生成');
+INSERT INTO CheckOutStatus VALUES (3, N'拣货完成');
+INSERT INTO CheckOutStatus VALUES (4, N'核对中');
+INSERT INTO CheckOutStatus VALUES (5, N'核对完成');
+INSERT INTO CheckOutStatus VALUES (6, N'包装完成');
+INSERT INTO CheckOutStatus VALUES (7, N'取消')
+GO
+CREATE TABLE Tables (
+  TablesId int IDENTITY(1,1) PRIMARY KEY,
+  TablesShowName nvarchar(50) NOT NULL,
+  TablesName nvarchar(50) NOT NULL,
+  ToHistoryWhere nvarchar(200) NULL
+)
+GO

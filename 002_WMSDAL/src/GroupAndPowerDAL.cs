@@ -58,11 +58,11 @@ namespace WMS.DAL
                 userAndPowerTempList = Helper.QueryForList<UserAndPowerModel>("GroupAndPowerMap.SelectOneGroupPower", userGroup);
                 foreach (UserAndPowerModel userAndPower in userAndPowerTempList)
                 {
-                    // Contains relies on the equality defined by UserAndPowerModel; only new
-                    // entries get the user id stamped on them.
+                    // Contains relies on the equality defined by UserAndPowerModel, so the user id
+                    // is stamped before the check.
+                    userAndPower.UserId = userId;
                     if (!groupAllPower.Contains(userAndPower))
                     {
-                        userAndPower.UserId = userId;
                         groupAllPower.Add(userAndPower);
                     }
                 }

@@ -35,7 +35,7 @@ namespace BLL
             int powerCount = tempPower.Count;
             for (int i = 0; i < powerCount; i++)
             {
-                for (int j = i - 1; j > 1; j--)
+                for (int j = i; j > 0; j--)
                 {
                     if (tempPower[j].OrderBy < tempPower[j - 1].OrderBy)
                     {
