@@ -179,3 +179,70 @@ CREATE TABLE Tables (
   ToHistoryWhere nvarchar(200) NULL
 )
 GO
+CREATE TABLE WareHouseType (
+  WareHouseTypeId int IDENTITY(1,1) PRIMARY KEY,
+  WareHouseTypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE CellAreaType (
+  CellAreaTypeId int IDENTITY(1,1) PRIMARY KEY,
+  CellAreaTypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE PalletType (
+  PalletTypeId int IDENTITY(1,1) PRIMARY KEY,
+  PalletTypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE CellType (
+  CellTypeId int IDENTITY(1,1) PRIMARY KEY,
+  CellTypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE BaseType (
+  Id int IDENTITY(1,1) PRIMARY KEY,
+  Name nvarchar(50) NOT NULL,
+  TypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE WareHouse (
+  WareHouseId int IDENTITY(1,1) PRIMARY KEY,
+  WareHouseNO nvarchar(50) NOT NULL,
+  AddDate datetime NOT NULL,
+  Message nvarchar(200) NULL,
+  WareHouseTypeId int NOT NULL REFERENCES WareHouseType(WareHouseTypeId),
+  Area int NOT NULL DEFAULT 0,
+  CellAreaNumber int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE WareArea (
+  AreaId int IDENTITY(1,1) PRIMARY KEY,
+  AreaNO nvarchar(50) NOT NULL,
+  CellAreaTypeId int NOT NULL REFERENCES CellAreaType(CellAreaTypeId),
+  WareHouseId int NOT NULL REFERENCES WareHouse(WareHouseId),
+  PalletNumber int NOT NULL DEFAULT 0,
+  Message nvarchar(200) NULL
+)
+GO
+CREATE TABLE Pallet (
+  PalletId int IDENTITY(1,1) PRIMARY KEY,
+  PalletNO nvarchar(50) NOT NULL,
+  PalletTypeId int NOT NULL REFERENCES PalletType(PalletTypeId),
+  AreaId int NOT NULL REFERENCES WareArea(AreaId),
+  CellNumber int NOT NULL DEFAULT 0,
+  Message nvarchar(200) NULL,
+  OrderBy int NOT NULL DEFAULT 0,
+  [RowCount] int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Cell (
+  CellId int IDENTITY(1,1) PRIMARY KEY,
+  CellNO nvarchar(50) NOT NULL UNIQUE,
+  IsTaskCell int NOT NULL DEFAULT 0,
+  IsUsed int NOT NULL DEFAULT 1,
+  CellTypeId int NOT NULL REFERENCES CellType(CellTypeId),
+  PalletId int NOT NULL REFERENCES Pallet(PalletId),
+  Message nvarchar(200) NULL,
+  IsNullOccupy int NOT NULL DEFAULT 0
+)
+GO

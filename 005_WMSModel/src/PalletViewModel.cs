@@ -3,10 +3,10 @@ using System;
 namespace WMS.Model
 {
     /// <summary>
-    /// 货架视图实体类
+    /// 货架视图实体类（仓库、区域、货架编号）
     /// </summary>
     [Serializable]
-    public class PalletViewModel
+    public class PalletViewModel : PalletInfoViewModel
     {
     }
 }
