@@ -246,3 +246,98 @@ CREATE TABLE Cell (
   IsNullOccupy int NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE WareType (
+  WareTypeId int IDENTITY(1,1) PRIMARY KEY,
+  WareTypeName nvarchar(50) NOT NULL,
+  ParentId int NOT NULL DEFAULT 0,
+  Message nvarchar(200) NULL
+)
+GO
+CREATE TABLE Ware (
+  Id int IDENTITY(1,1) PRIMARY KEY,
+  BarCode nvarchar(50) NOT NULL UNIQUE,
+  WareTypeId int NOT NULL REFERENCES WareType(WareTypeId),
+  WareUnitId int NULL REFERENCES BaseType(Id),
+  CellId int NULL REFERENCES Cell(CellId),
+  WareName nvarchar(100) NOT NULL,
+  CreateFactory nvarchar(100) NULL,
+  CheckInPrice float NOT NULL DEFAULT 0,
+  CheckOutPrice float NOT NULL DEFAULT 0,
+  WareAlias nvarchar(100) NULL,
+  AddDate datetime NOT NULL,
+  UseDays int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE WareStockAttribute (
+  WareStockAttributeId int IDENTITY(1,1) PRIMARY KEY,
+  BarCode nvarchar(50) NOT NULL REFERENCES Ware(BarCode),
+  MaxStock int NOT NULL DEFAULT 0,
+  MinStock int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE WareAttribute (
+  WareAttributeId int IDENTITY(1,1) PRIMARY KEY,
+  BarCode nvarchar(50) NOT NULL REFERENCES Ware(BarCode),
+  IsDear int NOT NULL DEFAULT 0,
+  IsFragile int NOT NULL DEFAULT 0,
+  IsHazardous int NOT NULL DEFAULT 0,
+  IsCreateNumber int NOT NULL DEFAULT 0,
+  IsUseDate int NOT NULL DEFAULT 0,
+  WareVolumeUnitId int NULL,
+  WareWeightUnitId int NULL,
+  WareShapeId int NULL,
+  WareColor nvarchar(50) NULL,
+  WareVolume float NOT NULL DEFAULT 0,
+  WareWeight float NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Province (
+  ProvinceId int IDENTITY(1,1) PRIMARY KEY,
+  ProvinceName nvarchar(50) NOT NULL,
+  ProvinceOrderBy int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE City (
+  CityId int IDENTITY(1,1) PRIMARY KEY,
+  ProvinceId int NOT NULL REFERENCES Province(ProvinceId),
+  CityName nvarchar(50) NOT NULL,
+  CityOrderBy int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE SupplyType (
+  SupplyTypeId int NOT NULL PRIMARY KEY,
+  SupplyTypeName nvarchar(50) NOT NULL
+)
+GO
+CREATE TABLE SupplyCreditRank (
+  CreditRankId int NOT NULL PRIMARY KEY,
+  SupplyCreditRankName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO SupplyType VALUES (1, N'生产商');
+INSERT INTO SupplyType VALUES (2, N'经销商');
+INSERT INTO SupplyCreditRank VALUES (1, N'A');
+INSERT INTO SupplyCreditRank VALUES (2, N'B')
+GO
+CREATE TABLE Supply (
+  SupplyId int IDENTITY(1,1) PRIMARY KEY,
+  CreditRankId int NULL REFERENCES SupplyCreditRank(CreditRankId),
+  CityId int NULL REFERENCES City(CityId),
+  UserId int NULL REFERENCES Users(UserId),
+  SupplyTypeId int NOT NULL REFERENCES SupplyType(SupplyTypeId),
+  SupplyName nvarchar(100) NOT NULL
+)
+GO
+CREATE TABLE SupplyInfo (
+  SupplyInfoId int IDENTITY(1,1) PRIMARY KEY,
+  SupplyId int NOT NULL REFERENCES Supply(SupplyId),
+  Tel nvarchar(50) NULL,
+  Mobile nvarchar(50) NULL,
+  LinkMan nvarchar(50) NULL,
+  Email nvarchar(100) NULL,
+  Fax nvarchar(50) NULL,
+  Address nvarchar(200) NULL,
+  Message nvarchar(200) NULL,
+  AddDate datetime NOT NULL
+)
+GO
