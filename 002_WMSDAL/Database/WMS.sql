@@ -341,3 +341,175 @@ CREATE TABLE SupplyInfo (
   AddDate datetime NOT NULL
 )
 GO
+CREATE TABLE TaryStatus (
+  TaryStatusId int NOT NULL PRIMARY KEY,
+  TaryStatusName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO TaryStatus VALUES (0, N'空闲');
+INSERT INTO TaryStatus VALUES (1, N'使用中')
+GO
+CREATE TABLE UseOrderType (
+  UseOrderType int NOT NULL PRIMARY KEY,
+  UseOrderTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO UseOrderType VALUES (1, N'入库单');
+INSERT INTO UseOrderType VALUES (2, N'出库单');
+INSERT INTO UseOrderType VALUES (3, N'采购单')
+GO
+CREATE TABLE Tary (
+  TaryNO nvarchar(50) NOT NULL PRIMARY KEY,
+  TaryStatusId int NOT NULL DEFAULT 0,
+  UsedOrderNO nvarchar(50) NULL,
+  UseOrderType int NULL,
+  UseDate datetime NULL,
+  AddDate datetime NOT NULL,
+  CreateType int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE CheckInType (
+  CheckInTypeId int NOT NULL PRIMARY KEY,
+  CheckInTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckInType VALUES (1, N'采购入库');
+INSERT INTO CheckInType VALUES (2, N'退货入库')
+GO
+CREATE TABLE CheckInWareOldAndNewWidth (
+  CheckInWareOldAndNewWidthId int NOT NULL PRIMARY KEY,
+  CheckInWareOldAndNewWidthName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckInWareOldAndNewWidth VALUES (1, N'新品');
+INSERT INTO CheckInWareOldAndNewWidth VALUES (2, N'旧品')
+GO
+CREATE TABLE CheckIn (
+  CheckInNO nvarchar(50) NOT NULL PRIMARY KEY,
+  AddUserId int NOT NULL DEFAULT 0,
+  WareHouseId int NOT NULL REFERENCES WareHouse(WareHouseId),
+  GetWareUserId int NOT NULL DEFAULT 0,
+  GatherUserId int NULL,
+  CheckInTypeId int NOT NULL DEFAULT 1,
+  SupplyId int NULL REFERENCES Supply(SupplyId),
+  CheckInDate datetime NOT NULL,
+  GatherDate datetime NOT NULL,
+  AddDate datetime NOT NULL,
+  CheckInStatusId int NOT NULL DEFAULT 0,
+  Message nvarchar(200) NULL,
+  ProcuremenNO nvarchar(50) NULL
+)
+GO
+CREATE TABLE CheckInDetail (
+  CheckInDetailId int IDENTITY(1,1) PRIMARY KEY,
+  CheckInNO nvarchar(50) NOT NULL REFERENCES CheckIn(CheckInNO),
+  BarCode nvarchar(50) NOT NULL REFERENCES Ware(BarCode),
+  CheckInWareOldAndNewWidthId int NULL,
+  CheckInNumber int NOT NULL DEFAULT 0,
+  Price float NOT NULL DEFAULT 0,
+  CreateDate datetime NULL,
+  UseDate datetime NULL,
+  CreateNumber nvarchar(50) NULL,
+  ProcuremenNumber int NOT NULL DEFAULT 0,
+  CellId int NULL REFERENCES Cell(CellId)
+)
+GO
+CREATE TABLE CheckInOrder (
+  CheckInOrderId int IDENTITY(1,1) PRIMARY KEY,
+  CheckInDetailId int NOT NULL REFERENCES CheckInDetail(CheckInDetailId),
+  TaryNO nvarchar(50) NOT NULL,
+  BarCode nvarchar(50) NOT NULL,
+  CheckInOrderNumber int NOT NULL DEFAULT 0,
+  CreateDate datetime NULL,
+  UseDate datetime NULL,
+  CreateNumber nvarchar(50) NULL,
+  CheckInOrderDate datetime NOT NULL,
+  Status int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE ToCell (
+  ToCellId int IDENTITY(1,1) PRIMARY KEY,
+  CheckInOrderId int NOT NULL DEFAULT 0,
+  CellId int NULL REFERENCES Cell(CellId),
+  UpCellNumber int NOT NULL DEFAULT 0,
+  Status int NOT NULL DEFAULT 0,
+  Server int NOT NULL DEFAULT 0,
+  ToCellType int NOT NULL DEFAULT 0,
+  ToCellDate datetime NOT NULL,
+  BarCode nvarchar(50) NULL,
+  IsInit int NOT NULL DEFAULT 0,
+  TaryNO nvarchar(50) NULL
+)
+GO
+CREATE TABLE Stock (
+  StockId int IDENTITY(1,1) PRIMARY KEY,
+  CellId int NOT NULL REFERENCES Cell(CellId),
+  BarCode nvarchar(50) NOT NULL REFERENCES Ware(BarCode),
+  StockNumber int NOT NULL DEFAULT 0,
+  StockUseNumber int NOT NULL DEFAULT 0,
+  StockCheckLockNumber int NOT NULL DEFAULT 0,
+  CreateDate datetime NULL,
+  UseDate datetime NULL,
+  CreateNumber nvarchar(50) NULL,
+  CreateOrderId nvarchar(50) NULL,
+  CreateOrderDetailId int NOT NULL DEFAULT 0,
+  CreateType int NOT NULL DEFAULT 0,
+  AddDate datetime NOT NULL
+)
+GO
+CREATE TABLE DiffernceStatus (
+  Status int NOT NULL PRIMARY KEY,
+  StatusName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO DiffernceStatus VALUES (1, N'待处理');
+INSERT INTO DiffernceStatus VALUES (2, N'已提交');
+INSERT INTO DiffernceStatus VALUES (3, N'已驳回')
+GO
+CREATE TABLE Differnce (
+  DiffernceId nvarchar(50) NOT NULL PRIMARY KEY,
+  CheckInNO nvarchar(50) NOT NULL REFERENCES CheckIn(CheckInNO),
+  AddDate datetime NOT NULL,
+  TaryNO nvarchar(50) NULL,
+  UserId int NOT NULL DEFAULT 0,
+  Status int NOT NULL DEFAULT 1,
+  SubmitDate datetime NULL
+)
+GO
+CREATE TABLE DiffernceDetail (
+  DiffernceDetailId int IDENTITY(1,1) PRIMARY KEY,
+  DiffernceId nvarchar(50) NOT NULL REFERENCES Differnce(DiffernceId),
+  BarCode nvarchar(50) NOT NULL,
+  DiffernceNumber int NOT NULL DEFAULT 0,
+  Message nvarchar(200) NULL,
+  CheckInOrderId int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE DifferncePassValue (
+  DifferncePassValueId int NOT NULL PRIMARY KEY,
+  DifferncePassValueName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO DifferncePassValue VALUES (0, N'通过');
+INSERT INTO DifferncePassValue VALUES (1, N'驳回')
+GO
+CREATE TABLE DifferncePass (
+  DifferncePassId int IDENTITY(1,1) PRIMARY KEY,
+  DiffernceId nvarchar(50) NOT NULL,
+  UserId int NOT NULL DEFAULT 0,
+  PassDate datetime NOT NULL,
+  Message nvarchar(200) NULL,
+  DifferncePassValueId int NOT NULL REFERENCES DifferncePassValue(DifferncePassValueId)
+)
+GO
+CREATE TABLE MoveCell (
+  MoveCellId int IDENTITY(1,1) PRIMARY KEY,
+  MoveCellNO nvarchar(50) NULL,
+  StockId int NOT NULL,
+  BarCode nvarchar(50) NOT NULL,
+  FromCellId int NOT NULL,
+  ToCellId int NOT NULL,
+  MoveNumber int NOT NULL,
+  MoveDate datetime NOT NULL
+)
+GO

@@ -90,7 +90,7 @@ namespace WMS.DAL
             {
                 foreach (string barCode in barCodeList)
                 {
-                    tempList = this.Helper.QueryForList<ViewStockModel>("StockMap.SelectForBarCodeAndWareHouseId", barCode);
+                    tempList = this.Helper.QueryForList<ViewStockModel>("StockMap.SelectForBarCode", barCode);
                     foreach (ViewStockModel stock in tempList)
                     {
                         list.Add(stock);
