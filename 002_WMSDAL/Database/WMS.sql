@@ -513,3 +513,115 @@ CREATE TABLE MoveCell (
   MoveDate datetime NOT NULL
 )
 GO
+CREATE TABLE CheckOutType (
+  CheckOutTypeId int NOT NULL PRIMARY KEY,
+  CheckOutTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckOutType VALUES (1, N'销售出库');
+INSERT INTO CheckOutType VALUES (2, N'调拨出库')
+GO
+CREATE TABLE ToWareType (
+  ToWareTypeId int NOT NULL PRIMARY KEY,
+  ToWareTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO ToWareType VALUES (1, N'送货上门');
+INSERT INTO ToWareType VALUES (2, N'自提')
+GO
+CREATE TABLE ToMoneyType (
+  ToMoneyTypeId int NOT NULL PRIMARY KEY,
+  ToMoneyTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO ToMoneyType VALUES (1, N'货到付款');
+INSERT INTO ToMoneyType VALUES (2, N'已付款')
+GO
+CREATE TABLE CheckOut (
+  CheckOutNO nvarchar(50) NOT NULL PRIMARY KEY,
+  WareHouseId int NOT NULL REFERENCES WareHouse(WareHouseId),
+  OutUserId int NULL,
+  CheckOutTypeId int NOT NULL DEFAULT 1,
+  BuyUserId int NULL,
+  BuyDate datetime NULL,
+  OutDate datetime NULL,
+  AddDate datetime NOT NULL,
+  Status int NOT NULL DEFAULT 0,
+  LibraryOrderNO nvarchar(50) NULL,
+  BoxNO int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE Invoice (
+  InvoiceNO nvarchar(50) NOT NULL PRIMARY KEY,
+  BuyCompany nvarchar(100) NULL,
+  AddDate datetime NOT NULL,
+  UserId int NOT NULL DEFAULT 0,
+  IsUsed int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE CheckOutClient (
+  CheckOutNO nvarchar(50) NOT NULL PRIMARY KEY REFERENCES CheckOut(CheckOutNO),
+  ToWareTypeId int NOT NULL DEFAULT 1,
+  ToMoneyTypeId int NOT NULL DEFAULT 1,
+  ClientName nvarchar(100) NULL,
+  InvoiceNO nvarchar(50) NULL,
+  ClientAddress nvarchar(200) NULL,
+  SiteId int NULL
+)
+GO
+CREATE TABLE CheckOutDetail (
+  CheckOutDetailId int IDENTITY(1,1) PRIMARY KEY,
+  CheckOutNO nvarchar(50) NOT NULL REFERENCES CheckOut(CheckOutNO),
+  BarCode nvarchar(50) NOT NULL REFERENCES Ware(BarCode),
+  CheckOutNumber int NOT NULL DEFAULT 0,
+  Price float NOT NULL DEFAULT 0,
+  Preferential float NOT NULL DEFAULT 0,
+  Rebate float NOT NULL DEFAULT 0,
+  CreateNumber nvarchar(50) NULL
+)
+GO
+CREATE TABLE ToLocation (
+  LocationId int IDENTITY(1,1) PRIMARY KEY,
+  CheckOutDetailId int NOT NULL,
+  CellId int NOT NULL,
+  LocationNumber int NOT NULL,
+  CreateDate datetime NULL,
+  CreateNumber nvarchar(50) NULL,
+  UseDate datetime NULL,
+  StockId int NOT NULL,
+  AddDate datetime NULL
+)
+GO
+CREATE TABLE LocationPolicy (
+  PolicyId int NOT NULL PRIMARY KEY,
+  PolicyTag nvarchar(50) NOT NULL,
+  PolicyField nvarchar(50) NOT NULL,
+  PolicyFieldTable nvarchar(50) NULL,
+  PolicyOrderBy int NOT NULL,
+  YN int NOT NULL DEFAULT 0,
+  UpdateTime datetime NOT NULL,
+  FiledOrderByStr nvarchar(10) NOT NULL DEFAULT 'asc',
+  DenounceNO int NOT NULL DEFAULT 0
+)
+GO
+INSERT INTO LocationPolicy VALUES (1, N'先进先出', 's.CreateDate', 'Stock', 1, 1, '2000-01-01', 'asc', 2);
+INSERT INTO LocationPolicy VALUES (2, N'后进先出', 's.CreateDate', 'Stock', 2, 0, '2000-01-01', 'desc', 1);
+INSERT INTO LocationPolicy VALUES (3, N'零散优先', 's.StockUseNumber', 'Stock', 3, 1, '2000-01-01', 'asc', 4);
+INSERT INTO LocationPolicy VALUES (4, N'整批优先', 's.StockUseNumber', 'Stock', 4, 0, '2000-01-01', 'desc', 3);
+INSERT INTO LocationPolicy VALUES (5, N'入库顺序', 's.StockId', 'Stock', 5, 1, '2000-01-01', 'asc', 0)
+GO
+CREATE TABLE DownCellOrderBy (
+  PolicyId int NOT NULL PRIMARY KEY,
+  PolicyTag nvarchar(50) NOT NULL,
+  PolicyField nvarchar(50) NOT NULL,
+  PolicyFieldTable nvarchar(50) NULL,
+  PolicyOrderBy int NOT NULL,
+  YN int NOT NULL DEFAULT 0,
+  UpdateTime datetime NOT NULL,
+  FiledOrderByStr nvarchar(10) NOT NULL DEFAULT 'asc'
+)
+GO
+INSERT INTO DownCellOrderBy VALUES (1, N'货架顺序', 'p.OrderBy', 'Pallet', 1, 1, '2000-01-01', 'asc');
+INSERT INTO DownCellOrderBy VALUES (2, N'储位编号', 'c.CellNO', 'Cell', 2, 1, '2000-01-01', 'asc');
+INSERT INTO DownCellOrderBy VALUES (3, N'商品条码', 'd.BarCode', 'CheckOutDetail', 3, 0, '2000-01-01', 'asc')
+GO
