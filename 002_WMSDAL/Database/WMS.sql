@@ -625,3 +625,44 @@ INSERT INTO DownCellOrderBy VALUES (1, N'货架顺序', 'p.OrderBy', 'Pallet', 1
 INSERT INTO DownCellOrderBy VALUES (2, N'储位编号', 'c.CellNO', 'Cell', 2, 1, '2000-01-01', 'asc');
 INSERT INTO DownCellOrderBy VALUES (3, N'商品条码', 'd.BarCode', 'CheckOutDetail', 3, 0, '2000-01-01', 'asc')
 GO
+CREATE TABLE LibraryOrderStatus (
+  Status int NOT NULL PRIMARY KEY,
+  StatusName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO LibraryOrderStatus VALUES (0, N'拣货中');
+INSERT INTO LibraryOrderStatus VALUES (3, N'拣货完成')
+GO
+CREATE TABLE LibraryOrder (
+  LibraryOrderNO nvarchar(50) NOT NULL PRIMARY KEY,
+  CreateDate datetime NOT NULL,
+  Status int NOT NULL DEFAULT 0,
+  PrintCount int NOT NULL DEFAULT 0,
+  UserId int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE CheckOrder (
+  CheckOrderId int IDENTITY(1,1) PRIMARY KEY,
+  CheckOutNO nvarchar(50) NOT NULL REFERENCES CheckOut(CheckOutNO),
+  UserId int NOT NULL DEFAULT 0,
+  AddDate datetime NOT NULL
+)
+GO
+CREATE TABLE CheckOrderDetail (
+  CheckOrderDetailId int IDENTITY(1,1) PRIMARY KEY,
+  CheckOutNO nvarchar(50) NOT NULL,
+  CheckOutDetailId int NOT NULL,
+  CheckNumber int NOT NULL DEFAULT 0,
+  AddDate datetime NOT NULL
+)
+GO
+CREATE TABLE Pack (
+  PackId int IDENTITY(1,1) PRIMARY KEY,
+  PackNO nvarchar(50) NOT NULL,
+  CheckOutNO nvarchar(50) NOT NULL REFERENCES CheckOut(CheckOutNO),
+  UserId int NOT NULL DEFAULT 0,
+  Width real NOT NULL DEFAULT 0,
+  PackOrderNumber int NOT NULL DEFAULT 0,
+  CreateDate int NOT NULL DEFAULT 0
+)
+GO
