@@ -666,3 +666,67 @@ CREATE TABLE Pack (
   CreateDate int NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE CheckStockType (
+  CheckStockType int NOT NULL PRIMARY KEY,
+  CheckStockTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckStockType VALUES (1, N'储区盘点');
+INSERT INTO CheckStockType VALUES (2, N'商品盘点')
+GO
+CREATE TABLE CheckStockStatus (
+  Status int NOT NULL PRIMARY KEY,
+  CheckStockStatusName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckStockStatus VALUES (0, N'未盘点');
+INSERT INTO CheckStockStatus VALUES (1, N'盘点完成未审核');
+INSERT INTO CheckStockStatus VALUES (2, N'盘点完成已审核')
+GO
+CREATE TABLE CheckStock (
+  CheckStockNO nvarchar(50) NOT NULL PRIMARY KEY,
+  UserId int NOT NULL DEFAULT 0,
+  WareHouseId int NOT NULL REFERENCES WareHouse(WareHouseId),
+  Message nvarchar(200) NULL,
+  Status int NOT NULL DEFAULT 0,
+  AddDate datetime NOT NULL,
+  CheckStockType int NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE CheckStockDetail (
+  CheckStockDetailId int IDENTITY(1,1) PRIMARY KEY,
+  CheckStockNO nvarchar(50) NOT NULL REFERENCES CheckStock(CheckStockNO),
+  CellId int NOT NULL REFERENCES Cell(CellId),
+  BarCode nvarchar(50) NOT NULL REFERENCES Ware(BarCode),
+  StockNumber int NOT NULL DEFAULT 0,
+  CreateDate datetime NULL,
+  UseDate datetime NULL,
+  CreateNumber nvarchar(50) NULL,
+  CheckStockNumber int NULL,
+  IsUserInsert int NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE CheckStockLockStock (
+  Id int IDENTITY(1,1) PRIMARY KEY,
+  CheckStockDetailId int NOT NULL REFERENCES CheckStockDetail(CheckStockDetailId),
+  StockId int NOT NULL REFERENCES Stock(StockId),
+  StockNumber int NOT NULL DEFAULT 0,
+  CheckStockDoneStockNumber int NULL
+)
+GO
+CREATE TABLE CheckStockPassValue (
+  PassValue int NOT NULL PRIMARY KEY,
+  PassName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO CheckStockPassValue VALUES (0, N'通过');
+INSERT INTO CheckStockPassValue VALUES (1, N'不通过')
+GO
+CREATE TABLE CheckStockPass (
+  PassId int IDENTITY(1,1) PRIMARY KEY,
+  CheckStockNO nvarchar(50) NOT NULL,
+  UserId int NOT NULL DEFAULT 0,
+  AddDate datetime NOT NULL,
+  PassValue int NOT NULL DEFAULT 0
+)
+GO

@@ -237,7 +237,7 @@ namespace WMS.DAL
                                 {
                                     lockStockModel.CheckStockDoneStockNumber = lockStockModel.StockNumber - count;
                                 }
-                                count -= lockStockModel.StockNumber;
+                                count = Math.Max(count - lockStockModel.StockNumber, 0);
                             }
                             else//盘点量小于库存量
                             {
