@@ -32,10 +32,10 @@ namespace WMS.Tests
         {
             DateNumberDAL dal = new DateNumberDAL();
             DateNumberModel model = dal.SelectForUseType(1);
-            model.DateNO = 57;
-            model.DateNow = DateTime.Now.AddDays(-1);
-            dal.Helper.ExecuteNonQuery("DateNumberMap.MaxToAdd", model);
+            DateNumberModel yesterday = new DateNumberModel { UseType = 1, DateNO = 57, DateNow = DateTime.Now.AddDays(-1) };
+            dal.Helper.ExecuteNonQuery("DateNumberMap.MaxToAdd", yesterday);
             Assert.Equal("RK" + DateTime.Now.ToString("yyyyMMdd") + "0001", bll.GetMaxNO(1));
+            dal.Helper.ExecuteNonQuery("DateNumberMap.MaxToAdd", model);
         }
 
         [Fact]
