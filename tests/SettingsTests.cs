@@ -25,7 +25,7 @@ namespace WMS.Tests
             IList<ViewLogModel> view = bll.SelectView(new ViewLogWhereModel { OrderNO = orderNO, LogTypeId = 1 });
             Assert.Equal("m1", view.Single().Message);
             Assert.Equal("出库单", view.Single().LogOrderTypeName);
-            Assert.Equal("m2", bll.SelectView(new ViewLogWhereModel { OrderNO = orderNO, AddDateEnd = DateTime.Now.AddDays(-1) }).Single().Message);
+            Assert.Equal("m2", bll.SelectView(new ViewLogWhereModel { OrderNO = orderNO, LogTypeId = 3, AddDateStart = DateTime.Now.AddDays(-1) }).Single().Message);
             Assert.Single(bll.SelectView(new ViewLogWhereModel { Top = 1 }));
             Assert.Equal(3, bll.SelectTypeAll().Count);
             Assert.Equal(3, bll.SelectOrderTypeAll().Count);

@@ -41,14 +41,19 @@ namespace WMS.BLL
             {
                 isNew = false;
                 tempCheckStockDiffernceSourceModel = tempCheckStockDiffernceSourceModelList[i];
-                // Starts a summary on the first row, or closes the current one when the next row
-                // belongs to another warehouse. The last row never triggers this, so it falls
+                // Starts a summary on the first row, and closes the current one when the next row
+                // belongs to another warehouse. The last row never closes it, so it falls
                 // through to the current summary.
-                if (i == 0 || (i < count - 1 && tempCheckStockDiffernceSourceModel.WareHouseId != tempCheckStockDiffernceSourceModelList[i + 1].WareHouseId))
+                if (i == 0)
+                {
+                    tempCheckStockDiffernceModel = new CheckStockDiffernceModel();
+                    tempCheckStockDiffernceModelList.Add(tempCheckStockDiffernceModel);
+                }
+                if (i < count - 1 && tempCheckStockDiffernceSourceModel.WareHouseId != tempCheckStockDiffernceSourceModelList[i + 1].WareHouseId)
                 {
                     // The boundary row still belongs to the old warehouse, so it is counted before
                     // the new summary replaces tempCheckStockDiffernceModel.
-                    if (i > 0)//先把本条的数据记录进tempCheckStockDiffernceModel
+                    //先把本条的数据记录进tempCheckStockDiffernceModel
                     {
                         isNew = true;
                         this.SetValue(tempCheckStockDiffernceModel, tempCheckStockDiffernceSourceModel);

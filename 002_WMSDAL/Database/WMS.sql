@@ -730,3 +730,71 @@ CREATE TABLE CheckStockPass (
   PassValue int NOT NULL DEFAULT 0
 )
 GO
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'仓库', 'WareHouse', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'储区', 'WareArea', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'货架', 'Pallet', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'储位', 'Cell', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'商品类别', 'WareType', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'商品', 'Ware', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'职员', 'Users', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'移库记录', 'MoveCell', NULL);
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'出库单', 'CheckOut', N'拣货完成的拣货单');
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'入库单', 'CheckIn', N'上架完成');
+INSERT INTO Tables (TablesShowName, TablesName, ToHistoryWhere) VALUES (N'盘点单', 'CheckStock', N'盘点完成已审核')
+GO
+CREATE TABLE HistoryType (
+  HistoryTypeId int NOT NULL PRIMARY KEY,
+  HistoryTypeName nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO HistoryType VALUES (1, N'手动归档');
+INSERT INTO HistoryType VALUES (2, N'自动归档')
+GO
+CREATE TABLE HistoryLog (
+  HistoryLogId int IDENTITY(1,1) PRIMARY KEY,
+  StartTime datetime NOT NULL,
+  EndTime datetime NOT NULL,
+  HistoryTypeId int NOT NULL REFERENCES HistoryType(HistoryTypeId),
+  ToHistoryWhere nvarchar(200) NULL,
+  Message nvarchar(500) NULL
+)
+GO
+CREATE TABLE SelectTable (
+  SelectCode int NOT NULL PRIMARY KEY,
+  ViewName nvarchar(50) NOT NULL,
+  ShowText nvarchar(50) NOT NULL
+)
+GO
+INSERT INTO SelectTable VALUES (1, 'CheckOut', N'出库单查询');
+INSERT INTO SelectTable VALUES (2, 'CheckIn', N'入库单查询')
+GO
+CREATE TABLE SelectCells (
+  SelectCode int NOT NULL REFERENCES SelectTable(SelectCode),
+  CellCode nvarchar(50) NOT NULL,
+  CellName nvarchar(50) NOT NULL,
+  IsUse int NOT NULL DEFAULT 1,
+  InputValueType nvarchar(20) NULL,
+  InputValueFormat nvarchar(50) NULL,
+  InputMaxLength int NOT NULL DEFAULT 50,
+  WhereSybol nvarchar(20) NULL,
+  EnumTableName nvarchar(50) NULL,
+  IsWhereNeed int NOT NULL DEFAULT 0,
+  IsShowNeed int NOT NULL DEFAULT 0
+)
+GO
+INSERT INTO SelectCells (SelectCode, CellCode, CellName, IsUse, InputValueType, IsWhereNeed, IsShowNeed) VALUES (1, 'CheckOutNO', N'出库单号', 1, 'string', 1, 1);
+INSERT INTO SelectCells (SelectCode, CellCode, CellName, IsUse, InputValueType, IsWhereNeed, IsShowNeed) VALUES (1, 'Status', N'状态', 1, 'int', 1, 0);
+INSERT INTO SelectCells (SelectCode, CellCode, CellName, IsUse, InputValueType, IsWhereNeed, IsShowNeed) VALUES (1, 'AddDate', N'添加日期', 1, 'datetime', 0, 0);
+INSERT INTO SelectCells (SelectCode, CellCode, CellName, IsUse, InputValueType, IsWhereNeed, IsShowNeed) VALUES (2, 'CheckInNO', N'入库单号', 1, 'string', 1, 1);
+INSERT INTO SelectCells (SelectCode, CellCode, CellName, IsUse, InputValueType, IsWhereNeed, IsShowNeed) VALUES (2, 'CheckInStatusId', N'状态', 1, 'int', 1, 0)
+GO
+CREATE TABLE SelectWhere (
+  ShowText nvarchar(20) NOT NULL,
+  CodeValue nvarchar(20) NOT NULL
+)
+GO
+INSERT INTO SelectWhere VALUES (N'等于', '=');
+INSERT INTO SelectWhere VALUES (N'大于', '>');
+INSERT INTO SelectWhere VALUES (N'小于', '<');
+INSERT INTO SelectWhere VALUES (N'不等于', '<>')
+GO
