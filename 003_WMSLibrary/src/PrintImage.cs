@@ -10,7 +10,6 @@ namespace WMS.Library
         {   
             Graphics g = e.Graphics;
             g.DrawImage((Image)this.PrintObject, 0, 0);       
-            g.Dispose();
         }
     }
 }
