@@ -83,22 +83,22 @@ namespace WMS.Tests
         [Fact]
         public void AllocationTakesStockInPolicyOrderAndCancelGivesItBack()
         {
-            Inbound first = Inbound.Stocked(2);
-            Inbound second = new Inbound(5);
+            Inbound first = Inbound.Stocked(5);
+            Inbound second = new Inbound(2);
             second.Ware = first.Ware;
-            second.Detail = new CheckInDetailModel { CheckInNO = second.CheckIn.CheckInNO, BarCode = first.Ware.BarCode, CheckInNumber = 5 };
+            second.Detail = new CheckInDetailModel { CheckInNO = second.CheckIn.CheckInNO, BarCode = first.Ware.BarCode, CheckInNumber = 2 };
             new CheckInDetailBLL().Insert(second.Detail);
-            second.Tally(5);
+            second.Tally(2);
             second.Place = first.Place;
-            second.PutAway(5, 1);
+            second.PutAway(2, 1);
 
             Outbound order = new Outbound(first.Place.WareHouse.WareHouseId, first.Ware.BarCode, 4);
             order.Allocate();
             Assert.Equal(1, new CheckOutBLL().SelectForCheckOutNO(order.CheckOut.CheckOutNO).Status);
-            Assert.Equal(new[] { 0, 3 }, new StockBLL().SelectStockModelForBarCode(first.Ware.BarCode).Select(s => s.StockUseNumber));
+            Assert.Equal(new[] { 3, 0 }, new StockBLL().SelectStockModelForBarCode(first.Ware.BarCode).Select(s => s.StockUseNumber));
 
             Assert.True(new CheckOutBLL().Cancel(new CheckOutModel { CheckOutNO = order.CheckOut.CheckOutNO, Status = 1 }));
-            Assert.Equal(new[] { 2, 5 }, new StockBLL().SelectStockModelForBarCode(first.Ware.BarCode).Select(s => s.StockUseNumber));
+            Assert.Equal(new[] { 5, 2 }, new StockBLL().SelectStockModelForBarCode(first.Ware.BarCode).Select(s => s.StockUseNumber));
             Assert.Equal(7, new CheckOutBLL().SelectForCheckOutNO(order.CheckOut.CheckOutNO).Status);
         }
 

@@ -111,6 +111,14 @@ namespace WMS.Tests
             System.Exception ex = Assert.ThrowsAny<System.Exception>(() => bll.UpdateCellList(new List<CellModel> { second }, new List<CellModel> { s.Cells[0] }, new List<CellModel>()));
             Assert.Equal(s.Cells[0].CellNO, ex.Message);
             Assert.Null(bll.SelectOneCell(second.CellNO));
+
+            WareModel ware = Goods.Add(Goods.Category().WareTypeId, 1, 1);
+            ware.CellId = s.Cells[1].CellId;
+            new WareBLL().Update(ware, new WareStockAttributeModel(), new WareAttributeModel());
+            ex = Assert.ThrowsAny<System.Exception>(() => bll.UpdateCellList(new List<CellModel> { second }, new List<CellModel> { s.Cells[1] }, new List<CellModel>()));
+            Assert.Equal(s.Cells[1].CellNO, ex.Message);
+            Assert.NotNull(bll.SelectOneCell(s.Cells[1].CellNO));
+            Assert.Null(bll.SelectOneCell(second.CellNO));
         }
 
         [Fact]
