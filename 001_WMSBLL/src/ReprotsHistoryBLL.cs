@@ -54,10 +54,8 @@ namespace WMS.BLL
                     // The boundary row still belongs to the old warehouse, so it is counted before
                     // the new summary replaces tempCheckStockDiffernceModel.
                     //先把本条的数据记录进tempCheckStockDiffernceModel
-                    {
-                        isNew = true;
-                        this.SetValue(tempCheckStockDiffernceModel, tempCheckStockDiffernceSourceModel);
-                    }
+                    isNew = true;
+                    this.SetValue(tempCheckStockDiffernceModel, tempCheckStockDiffernceSourceModel);
                     // The new summary is added to the list now and filled in by later rows. For
                     // example, warehouses A,A,B give two summaries: rows 0 and 1 go into A, row 2
                     // goes into B.
