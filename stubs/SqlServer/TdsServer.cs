@@ -314,14 +314,7 @@ namespace WMS.Stubs.SqlServer
             TdsType[] types = new TdsType[names.Length];
             for (int i = 0; i < types.Length; i++)
             {
-                types[i] = TdsType.FromDeclared(declared[i]);
-                if (types[i] == null)
-                {
-                    object sample = null;
-                    foreach (object[] row in rows)
-                        if (!(row[i] is DBNull)) { sample = row[i]; break; }
-                    types[i] = TdsType.FromValue(sample, rows, i);
-                }
+                types[i] = TdsType.FromDeclared(declared[i]) ?? TdsType.FromValues(rows, i);
             }
             w.ColMetadata(names, types);
             foreach (object[] row in rows)

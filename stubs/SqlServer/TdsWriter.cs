@@ -138,9 +138,12 @@ namespace WMS.Stubs.SqlServer
             return NVarChar;
         }
 
-        /// <summary>The type of an expression column from its values: an integer that fits is int.</summary>
-        public static TdsType FromValue(object sample, List<object[]> rows, int column)
+        /// <summary>The type of an expression column from its first value that is not null: an integer that fits is int.</summary>
+        public static TdsType FromValues(List<object[]> rows, int column)
         {
+            object sample = null;
+            foreach (object[] row in rows)
+                if (!(row[column] is DBNull)) { sample = row[column]; break; }
             if (sample is long || sample is int)
             {
                 foreach (object[] row in rows)
