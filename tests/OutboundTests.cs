@@ -75,6 +75,7 @@ namespace WMS.Tests
             Assert.True(bll.SelectForCheckOutNO(order.CheckOut.CheckOutNO).OutDate > DateTime.Now.AddMinutes(-5));
             Assert.Equal(6, bll.SelectForModelList(new List<string> { order.CheckOut.CheckOutNO }).Single().Status);
 
+            Assert.True(lines.Insert(new CheckOutDetailModel { CheckOutNO = order.CheckOut.CheckOutNO, BarCode = ware.BarCode, CheckOutNumber = 1 }));
             Assert.True(lines.Delete(order.Line.CheckOutDetailId));
             Assert.True(bll.Delete(order.CheckOut.CheckOutNO));
             Assert.Null(bll.SelectForCheckOutNO(order.CheckOut.CheckOutNO));
@@ -128,7 +129,7 @@ namespace WMS.Tests
             Assert.Equal(5, locations.Select(-1).Count);
             LocationPolicyModel lifo = locations.Select(-1).Single(p => p.PolicyId == 2);
             lifo.YN = 1;
-            Assert.False(locations.UpdateYN(lifo));
+            Assert.True(locations.UpdateYN(lifo));
             Assert.DoesNotContain(locations.Select(1), p => p.PolicyId == 1);
             Assert.True(locations.UpdateOrderBy(lifo));
             Assert.Equal(2, locations.Select(-1).First().PolicyId);

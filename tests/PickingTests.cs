@@ -100,7 +100,10 @@ namespace WMS.Tests
             Assert.Null(new InvoiceBLL().SelectForInvoiceNO(oldNO));
             Assert.Equal(newNO, new InvoiceBLL().SelectViewForCheckOutNO(order.CheckOut.CheckOutNO).InvoiceNO);
             Assert.True(clients.ClareBinderInvoiceNO(order.CheckOut.CheckOutNO));
-            Assert.Null(clients.SelectForCheckOutNO(order.CheckOut.CheckOutNO).InvoiceNO);
+            client = clients.SelectForCheckOutNO(order.CheckOut.CheckOutNO);
+            Assert.Null(client.InvoiceNO);
+            client.InvoiceNO = oldNO;
+            Assert.True(clients.UpdateBinderInvoiceNO(client, null));
         }
 
         [Fact]

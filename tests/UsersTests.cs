@@ -59,7 +59,7 @@ namespace WMS.Tests
             Assert.Equal(11, bll.GetTreeViewList().Count);
             UserGroupModel group = AddGroup(31, 12);
             UsersModel user = AddUser(group);
-            new UserAndPowerBLL().Update(new List<UserAndPowerModel> { new UserAndPowerModel { UserId = user.UserId, TreeId = 41 }, new UserAndPowerModel { UserId = user.UserId, TreeId = 42 } }, new List<UserAndPowerModel>());
+            new UserAndPowerBLL().Update(new List<UserAndPowerModel> { new UserAndPowerModel { UserId = user.UserId, TreeId = 4 }, new UserAndPowerModel { UserId = user.UserId, TreeId = 41 }, new UserAndPowerModel { UserId = user.UserId, TreeId = 42 } }, new List<UserAndPowerModel>());
             IList<UserGroupModel> groups = new UserGroupBLL().SelectUserGroupList(user);
 
             IList<TreeViewModel> tree = bll.SelectUserAllPowerShowMainTree(user, groups);

@@ -47,9 +47,7 @@
         /// <returns>执行成功返回true，否则返回false</returns>
         public bool Delete(string checkOutNO)
         {
-            // Only exactly two affected rows count as success; one row or more than two both
-            // return false.
-            return (this._dal.Delete(checkOutNO) == 2);
+            return (this._dal.Delete(checkOutNO) > 0);
         }
 
         /// <summary>

@@ -30,8 +30,7 @@ namespace WMS.BLL
         /// <returns></returns>
         public bool UpdateYN(LocationPolicyModel model)
         {
-            // Exactly one row must change for success.
-            return _dal.UpdateYN(model) == 1;
+            return _dal.UpdateYN(model) > 0;
         }
 
         /// <summary>

@@ -67,10 +67,10 @@ namespace WMS.DAL
             invoiceDal.Helper = this.Helper;
             Helper.ExecuteBatch(()=>{
                 // The new invoice row is inserted before the binding is moved to it, and the old
-                // invoice is deleted only after nothing points to it any more.
+                // invoice, where the order had one, is deleted only after nothing points to it any more.
                 row = invoiceDal.Insert(CheckOutClientModelConvertInvoiceModel(model));
                 row += Helper.ExecuteNonQuery("CheckOutClientMap.UpdateBinderInvoiceNO", model);
-                row += invoiceDal.DeleteForInvoiceNO(oldInviceNO);
+                if (oldInviceNO != null) row += invoiceDal.DeleteForInvoiceNO(oldInviceNO);
             });
             // Sum of affected rows across all three statements, for example 1 + 1 + 1 = 3 when
             // every step touches one row.

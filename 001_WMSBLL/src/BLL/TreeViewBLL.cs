@@ -63,7 +63,7 @@ namespace BLL
                         break;
                     }
                 }
-                if (flag)
+                if (flag && !userPower.Contains(allPower[i]) && !temp.Contains(allPower[i]))
                 {
                     temp.Add(allPower[i]);
                     if (i>0&&allPower[i].ParentId != 0 && allPower[i].ParentId != parentId&&parentFlag==0)
