@@ -45,6 +45,7 @@ namespace WMS.Tests
             WareTypeModelBase level2 = new WareTypeBLL().SelectOneWareType(new WareTypeModel { WareTypeId = category.ParentId });
             Assert.Equal(2, bll.Select(new WareInfoWhereModel { _WareTypeId1 = level2.ParentId }).Count);
             Assert.Equal(plain.BarCode, bll.Select(new WareInfoWhereModel { BarCode = plain.BarCode }).Single().BarCode);
+            Assert.Equal(plain.BarCode, bll.Select(new WareInfoWhereModel { WareName = plain.WareName.Substring(1) }).Single().BarCode);
             Assert.True(bll.Select(new WareInfoWhereModel { BarCode = "" }).Count >= 2);
             Assert.Equal(s.Cells[0].CellNO, bll.SelectOneWareInfo(dear.BarCode).CellNO);
             Assert.Null(bll.SelectOneWareInfo(plain.BarCode).CellNO);
@@ -87,7 +88,7 @@ namespace WMS.Tests
             SupplyBLL bll = new SupplyBLL();
             CityModel city = new CityBLL().InsertOne(new CityModel { CityName = Storage.Unique("C"), ProvinceId = new ProvinceBLL().Insert(new ProvinceModel { ProvinceName = Storage.Unique("P") }).ProvinceId });
             SupplyModel supply = new SupplyModel { SupplyName = Storage.Unique("S"), SupplyTypeId = 2, CityId = city.CityId, CreditRankId = 1 };
-            Assert.True(bll.Insert(supply, new SupplyInfoModel { LinkMan = "Li", Tel = "1" }));
+            Assert.True(bll.Insert(supply, new SupplyInfoModel { LinkMan = "Li", Tel = "1", Address = "Road 1" }));
             supply = bll.SelectOneSupply(new SupplyModel { SupplyName = supply.SupplyName });
             SupplyInfoModel info = new SupplyInfoBLL().SelectOneSupplyInfo(new SupplyInfoModel { SupplyId = supply.SupplyId });
             Assert.Equal("Li", info.LinkMan);

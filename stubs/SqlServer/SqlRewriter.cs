@@ -23,6 +23,7 @@ namespace WMS.Stubs.SqlServer
 
         private static readonly Regex DbPrefix = new Regex(@"\[?(\w+)\]?\.dbo\.", RegexOptions.IgnoreCase);
         private static readonly Regex Dbo = new Regex(@"\bdbo\.", RegexOptions.IgnoreCase);
+        private static readonly Regex PlusBeforeLiteral = new Regex(@"\+\s*$"), PlusAfterLiteral = new Regex(@"^\s*\+");
         private static readonly Regex Top = new Regex(@"^(\s*select\s+(?:distinct\s+)?)top\s*\(?\s*(\d+)\s*\)?", RegexOptions.IgnoreCase);
 
         private static KeyValuePair<Regex, string> Rule(string pattern, string replacement)
@@ -45,14 +46,15 @@ namespace WMS.Stubs.SqlServer
             if (batch.ToString().Trim() != "") yield return batch.ToString();
         }
 
-        /// <summary>Rewrites the code outside string literals; a literal that is a date becomes an ISO date.</summary>
+        /// <summary>Rewrites the code outside string literals; a literal that is a date becomes an ISO date. A + beside a
+        /// literal joins strings, SQLite's ||.</summary>
         public static string Rewrite(string sql, string currentDb)
         {
             StringBuilder result = new StringBuilder();
             int last = 0;
             foreach (Match m in Literal.Matches(sql))
             {
-                result.Append(RewriteCode(sql.Substring(last, m.Index - last), currentDb));
+                result.Append(RewriteCode(JoinStrings(sql.Substring(last, m.Index - last), last > 0, true), currentDb));
                 string text = m.Groups[1].Value;
                 DateTime? date = ParseDate(text);
                 if (date != null) result.Append("'").Append(date.Value.ToString("yyyy-MM-dd HH:mm:ss.fff")).Append("'");
@@ -60,8 +62,14 @@ namespace WMS.Stubs.SqlServer
                 else result.Append("'").Append(text).Append("'");
                 last = m.Index + m.Length;
             }
-            result.Append(RewriteCode(sql.Substring(last), currentDb));
+            result.Append(RewriteCode(JoinStrings(sql.Substring(last), last > 0, false), currentDb));
             return result.ToString();
+        }
+
+        private static string JoinStrings(string code, bool afterLiteral, bool beforeLiteral)
+        {
+            if (afterLiteral) code = PlusAfterLiteral.Replace(code, " ||");
+            return beforeLiteral ? PlusBeforeLiteral.Replace(code, "|| ") : code;
         }
 
         private static string RewriteCode(string code, string currentDb)
