@@ -30,6 +30,7 @@ namespace WMS.Tests
             Assert.Equal(0, tary.TaryStatusId);
             Assert.Null(tary.UsedOrderNO);
             Assert.Empty(new ToCellBLL().SelectForTaryNO(inbound.Tary.TaryNO));
+            Assert.Empty(new CheckInDetailBLL().SelectForWareBarCode(inbound.Ware.BarCode, 0));
         }
 
         [Fact]
@@ -44,6 +45,9 @@ namespace WMS.Tests
             Assert.False(toCells.ChekInUpCellOver(checkIn.CheckInNO, checkIn));
             Assert.True(new DiffernceBLL().Insert(new DiffernceModel { CheckInNO = checkIn.CheckInNO, TaryNO = inbound.Tary.TaryNO }, new DiffernceDetailModel { BarCode = inbound.Ware.BarCode, DiffernceNumber = 2 }));
             Assert.True(toCells.ChekInUpCellOver(checkIn.CheckInNO, checkIn));
+            Inbound later = new Inbound(1);
+            Assert.True(new CheckInDetailBLL().Insert(new CheckInDetailModel { CheckInNO = later.CheckIn.CheckInNO, BarCode = inbound.Ware.BarCode, CheckInNumber = 2 }));
+            Assert.Equal(inbound.Detail.CheckInDetailId, new CheckInDetailBLL().SelectForWareBarCode(inbound.Ware.BarCode, 1).Single().CheckInDetailId);
         }
 
         [Fact]

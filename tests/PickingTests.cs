@@ -73,6 +73,13 @@ namespace WMS.Tests
             IList<ViewLibraryOrderDetailModel2> print = new LibraryOrderDetailBLL().SelectPrint2(libraryOrderNO);
             Assert.Equal(new[] { 1, 2 }, print.Select(p => p.LocationNumber).OrderBy(n => n));
             Assert.All(print, p => Assert.Equal(inbound.Place.Cells[0].CellNO, p.CellNO));
+            DownCellOrderByBLL policies = new DownCellOrderByBLL();
+            IList<DownCellOrderByModel> enabled = policies.Select(1);
+            foreach (DownCellOrderByModel policy in enabled) policy.YN = 0;
+            policies.UpdateYN(enabled);
+            Assert.Equal(2, new LibraryOrderDetailBLL().SelectPrint2(libraryOrderNO).Count);
+            foreach (DownCellOrderByModel policy in enabled) policy.YN = 1;
+            policies.UpdateYN(enabled);
             LibraryOrderBLL library = new LibraryOrderBLL();
             Assert.True(library.UpdatePrintNumber(libraryOrderNO));
             Assert.Equal(1, library.SelectForWhere(new LibraryOrderWhereModel { LibraryOrderNO = libraryOrderNO, Status = -1 }).Single().PrintCount);

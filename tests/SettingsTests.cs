@@ -41,6 +41,7 @@ namespace WMS.Tests
         public void BackupLogRecordsBackupsAndRestores()
         {
             DBBackLogBLL bll = new DBBackLogBLL();
+            Assert.Equal("", bll.SelectSSID());
             Assert.True(bll.Insert(new DBBackLogModel { SSID = "20261201", TypeId = 2, BackDate = DateTime.Now, BackSize = 1.5f, BackName = "a.bak" }));
             Assert.True(bll.Insert(new DBBackLogModel { SSID = "20261202", TypeId = 1, BackDate = DateTime.Now, BackSize = 2f, BackName = "b.bak" }));
             Assert.Equal("20261202", bll.SelectSSID());

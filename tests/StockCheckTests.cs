@@ -60,6 +60,9 @@ namespace WMS.Tests
             Assert.Equal(lines[0].CheckStockDetailId, details.SelectForWhere(new ViewCheckStockDetailWhereModel { CheckStockNO = check.CheckStockNO, IsOnlyShowNull = true }).Single().CheckStockDetailId);
             Assert.True(details.UpdateCheckStockNumber(new CheckStockDetailModel { CheckStockDetailId = lines[0].CheckStockDetailId, CheckStockNumber = 6 }));
             Assert.Empty(details.SelectForWhere(new ViewCheckStockDetailWhereModel { CheckStockNO = check.CheckStockNO, IsOnlyShowNull = true }));
+            Inbound uncounted = Inbound.Stocked(2);
+            LockArea(uncounted, check);
+            lines = details.SelectForCheckStockNO(check.CheckStockNO);
             lines[0].CheckStockNumber = 5;
             lines[1].CheckStockNumber = 2;
             check.Status = 1;
@@ -70,6 +73,7 @@ namespace WMS.Tests
             Assert.True(new CheckStockPassBLL().PassOK(check, new CheckStockPassModel { CheckStockNO = check.CheckStockNO, PassValue = 0 }));
             Assert.Equal(new[] { 1, 4, 2 }, Stock(inbound, false));
             Assert.Equal(new[] { 1, 4, 2 }, Stock(inbound, true));
+            Assert.Equal(new[] { 2 }, Stock(uncounted, true));
             Assert.Equal("通过", new CheckStockPassBLL().SelectViewForWhere(new ViewCheckStockPassWhereModel { CheckStockNO = check.CheckStockNO }).Single().PassName);
             Assert.Equal("盘点完成已审核", new CheckStockBLL().SelectForWhere(new ViewCheckStockWhereModel { CheckStockNO = check.CheckStockNO, Status = -1 }).Single().CheckStockStatusName);
         }

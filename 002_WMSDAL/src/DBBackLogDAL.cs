@@ -31,7 +31,7 @@ namespace WMS.DAL
         /// <returns>SSID</returns>
         public string SelectSSID()
         {
-            // Throws if the query returns null, because ToString is called on the result.
+            // An empty log gives an empty stamp, not null, so ToString is safe.
             return Helper.QueryForObject<object>("DBBackLogMap.SelectSSID", null).ToString();
         }
 
