@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -55,6 +56,12 @@ namespace WMS.Tests
             Assert.Equal("2", File.ReadAllText(Path.Combine(target, "sub", "inner.txt")));
             File.WriteAllText(Path.Combine(dir, "bad.zip"), "not a zip");
             Assert.StartsWith("1;", new ZIP().unZipFile(Path.Combine(dir, "bad.zip"), target));
+            using (ZipOutputStream zip = new ZipOutputStream(File.Create(zipFile)))
+            {
+                AddEntry(zip, "new/deep.txt", "4");
+            }
+            Assert.Equal("", new ZIP().unZipFile(zipFile, target));
+            Assert.Equal("4", File.ReadAllText(Path.Combine(target, "new", "deep.txt")));
         }
 
         [Fact]
@@ -68,6 +75,7 @@ namespace WMS.Tests
             string longKey = new string('k', 40);
             Assert.Equal("text", aes.DecodeAES(aes.EncodeAES("text", longKey), longKey.Substring(0, 32)));
             Assert.Null(aes.DecodeAES("not base64!", "key"));
+            Assert.Null(aes.EncodeAES("text", "密钥"));
             Assert.Equal("ab仓", Encrypt.GetSubString("ab仓库c", 4));
             Assert.Equal("", Encrypt.GetSubString(null, 4));
         }
@@ -82,11 +90,12 @@ namespace WMS.Tests
             listener.Start();
             Thread server = new Thread(() =>
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 3; i++)
                 {
                     HttpListenerContext context = listener.GetContext();
                     byte[] body = context.Request.Url.AbsolutePath == "/text" ? Encoding.UTF8.GetBytes("仓库 ok") : file;
-                    context.Response.ContentLength64 = body.Length;
+                    context.Response.SendChunked = context.Request.Url.AbsolutePath == "/chunked";
+                    if (!context.Response.SendChunked) context.Response.ContentLength64 = body.Length;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }
@@ -101,6 +110,8 @@ namespace WMS.Tests
                 Assert.Equal(file, File.ReadAllBytes(target));
                 Assert.Equal(file.Length, bar.Value);
                 Assert.Equal(file.Length, bar.Maximum);
+                new DownLoad().DownloadFile(string.Format("http://127.0.0.1:{0}/chunked", port), target, new ProgressBar());
+                Assert.Equal(file, File.ReadAllBytes(target));
             }
             finally
             {
@@ -119,10 +130,24 @@ namespace WMS.Tests
             new PrintImage().Print();
             Bitmap image = new Bitmap(200, 100);
             using (Graphics g = Graphics.FromImage(image)) g.FillRectangle(Brushes.Black, 10, 10, 100, 50);
-            new PrintImage { PrintObject = image }.Print();
-            for (int i = 0; i < 60 && Directory.GetFiles(outDir, "*.pdf").Length == before; i++) Thread.Sleep(500);
+            CountedPrintImage printed = new CountedPrintImage { PrintObject = image };
+            printed.Print();
+            printed.Print();
+            Assert.Equal(2, printed.Pages);
+            for (int i = 0; i < 60 && Directory.GetFiles(outDir, "*.pdf").Length < before + 2; i++) Thread.Sleep(500);
             Thread.Sleep(1000);
-            Assert.Equal(before + 1, Directory.GetFiles(outDir, "*.pdf").Length);
+            Assert.Equal(before + 2, Directory.GetFiles(outDir, "*.pdf").Length);
+        }
+
+        private class CountedPrintImage : PrintImage
+        {
+            public int Pages;
+
+            protected override void PrintPage(object sender, PrintPageEventArgs e)
+            {
+                Pages++;
+                base.PrintPage(sender, e);
+            }
         }
 
         [Fact]
@@ -148,7 +173,7 @@ namespace WMS.Tests
             Assert.Equal(new object[] { true, "u", "p" }, new object[] { loaded.IsAutoLogin, loaded.User.UserName, loaded.User.Password });
 
             string xml = Path.Combine(dir, "s.xml");
-            File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<settings><item key=\"a\" value=\"1\" /><item key=\"b\" value=\"2\" /></settings>");
+            File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<settings><!-- items --><item key=\"a\" value=\"1\" /><item value=\"0\" /><item key=\"b\" value=\"2\" /></settings>");
             XML settings = new XML();
             Assert.Equal("2", settings.GetNodeAttributes(xml, "key", "b", "value"));
             Assert.True(settings.UpdateAttributes(xml, "key", "b", "value", "3"));

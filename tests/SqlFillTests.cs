@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.Data;
 using WMS.Library;
 using WMS.Model;
 using Xunit;
@@ -6,7 +8,8 @@ using Xunit;
 namespace WMS.Tests
 {
     /// <summary>
-    /// The SQL text every statement is built from: values replace @names, if-blocks keep or drop clauses.
+    /// The SQL text every statement is built from: values replace @names, if-blocks keep or drop clauses; result rows
+    /// are set on models.
     /// </summary>
     public class SqlFillTests
     {
@@ -27,10 +30,36 @@ namespace WMS.Tests
             dic["Name"] = "a&Quotes&b";
             dic["Missing"] = null;
             dic["Order"] = new TypeSqlNOSymbol { Str = "order by Id desc" };
-            Assert.Equal("'a'b' null order by Id desc", fill.ModelConvertParameter(dic, "@Name @Missing @Order"));
+            Assert.Equal("'a&Quotes&b' null order by Id desc", fill.ModelConvertParameter(dic, "@Name @Missing @Order"));
             Assert.Equal("x=12.5", fill.ModelConvertParameter(12.5, "x=@value"));
             Assert.Equal("x='12'", fill.ModelConvertParameter("12", "x=@value"));
             Assert.Equal("x=@value", fill.ModelConvertParameter(null, "x=@value"));
+        }
+
+        [Fact]
+        public void ANameThatStartsAnotherAndAPrefixedKeyAreReplacedWhole()
+        {
+            CheckOutModel model = new CheckOutModel { Status = 1, StatusName = "新" };
+            Hashtable dic = new Hashtable();
+            dic["Name"] = "x";
+            foreach (Func<object, string, string, string> convert in new Func<object, string, string, string>[] { fill.ModelConvertParameter, new AccessDBParameterFill().ModelConvertParameter })
+            {
+                Assert.Equal("1 '新'", convert(model, "@Status @StatusName", ""));
+                Assert.Equal("'x'", convert(dic, "@p.Name", "p"));
+            }
+        }
+
+        [Fact]
+        public void RowsAreSetOnModelsAndAWrongColumnTypeFails()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("UserName", typeof(string));
+            table.Columns.Add("Extra", typeof(int));
+            table.Rows.Add("u", 1);
+            Assert.Equal("u", new DBAdapter<UsersModel>().GetModel(table.CreateDataReader()).UserName);
+            table.Columns.Add("UserId", typeof(string));
+            table.Rows[0]["UserId"] = "x";
+            Assert.ThrowsAny<Exception>(() => new DBAdapter<UsersModel>().GetList(table.CreateDataReader()));
         }
 
         [Fact]

@@ -64,6 +64,8 @@ namespace WMS.Tests
 
             IList<TreeViewModel> tree = bll.SelectUserAllPowerShowMainTree(user, groups);
             Assert.Equal(new[] { 1, 3, 4, 12, 31, 41 }, tree.Select(t => t.TreeId));
+            Assert.False(tree[0].Equals(null));
+            Assert.Contains(new TreeViewModel { TreeId = 41 }, new HashSet<TreeViewModel>(tree));
             Assert.Contains(bll.SelectUserAllPower(user, groups), t => t.TreeId == 42);
         }
 

@@ -170,7 +170,7 @@ namespace WMS.DAL
                 checkOutModel.Status = (int)CheckOutStatus.取消;
                 // The status is overwritten to 取消 only after the check above. Reversing the order
                 // would skip releasing the stock.
-                row = this.Helper.ExecuteNonQuery("CheckOutMap.UpdateStatus", checkOutModel);
+                row += this.Helper.ExecuteNonQuery("CheckOutMap.UpdateStatus", checkOutModel);
             });
             return row;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace WMS.Library
 {
@@ -79,7 +80,7 @@ namespace WMS.Library
                     sql = where.WhereIf(parameterName, value, sql);
                 }
                 //替换 sql语句的变量
-                sql = sql.Replace("@" + parameterName, string.Format(GetSqlString(value), Filter(value)));
+                sql = Regex.Replace(sql, "@" + Regex.Escape(parameterName) + @"\b", string.Format(GetSqlString(value), Filter(value)).Replace("$", "$$"));
             }
             return sql;
         }
@@ -102,7 +103,7 @@ namespace WMS.Library
                 {
                     sql = where.WhereIf(parameterName, item.Value, sql);
                 }
-                sql = sql.Replace(string.Format("@{0}", item.Key), string.Format(GetSqlString(item.Value), Filter(item.Value)));
+                sql = Regex.Replace(sql, "@" + Regex.Escape(parameterName) + @"\b", string.Format(GetSqlString(item.Value), Filter(item.Value)).Replace("$", "$$"));
             }
             return sql;
         }
@@ -120,7 +121,11 @@ namespace WMS.Library
                 //过滤特殊字符
                 returnValue = obj.ToString();
                 returnValue = returnValue.Replace("'", "");
-                returnValue = returnValue.Replace("&Quotes&", "'");
+                //only raw SQL (TypeSqlNOSymbol) turns the marker into a quote; a value keeps it as text
+                if (obj is TypeSqlNOSymbol)
+                {
+                    returnValue = returnValue.Replace("&Quotes&", "'");
+                }
             }
             return returnValue;
         }

@@ -39,7 +39,10 @@ namespace WMS.Library
                         retList.Add(t);
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    throw new Exception("实体赋值时发生错误" + ex.Message + ex.StackTrace);
+                }
             }
             return retList;
         }
@@ -65,7 +68,7 @@ namespace WMS.Library
                             {
                                 model.GetType().
                                     GetProperty(dr.GetName(i), BindingFlags.IgnoreCase | BindingFlags.Instance | BindingFlags.Public)
-                                    .SetValue(model, dr[i], null);//链射赋值 
+                                    ?.SetValue(model, dr[i], null);//链射赋值 
                             }
                         }
 

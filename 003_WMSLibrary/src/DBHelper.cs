@@ -39,11 +39,11 @@ namespace WMS.Library
                 Design.ExecuteTransaction();
                 Design.BatchEnd();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Design.RollBackTransaction();
                 Design.BatchEnd();
-                throw ex;
+                throw;
             }
         }
 

@@ -37,7 +37,7 @@ namespace WMS.Library
             }
             catch
             {
-                return encryptString;
+                return null;
             }
         }
         /// <summary>

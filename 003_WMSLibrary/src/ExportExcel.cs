@@ -68,6 +68,10 @@ namespace WMS.Library
                                 command.Parameters.AddWithValue("@p" + command.Parameters.Count, value.ToString());
                             }
                         }
+                        if (parame == "")
+                        {
+                            continue;
+                        }
                         parame = parame.Remove(parame.LastIndexOf(","));
                         parameValues = parameValues.Remove(parameValues.LastIndexOf(","));
                         sql = string.Format(format, sheetName, parame, parameValues);
@@ -146,6 +150,10 @@ namespace WMS.Library
                                 parameValues += "?,";
                                 command.Parameters.AddWithValue("@p" + command.Parameters.Count, value.ToString());
                             }
+                        }
+                        if (parame == "")
+                        {
+                            continue;
                         }
                         parame = parame.Remove(parame.LastIndexOf(","));
                         parameValues = parameValues.Remove(parameValues.LastIndexOf(","));

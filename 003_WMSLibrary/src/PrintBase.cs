@@ -27,6 +27,7 @@ namespace WMS.Library
         {
             if (printObject == null)
                 return;
+            printDocument.PrintPage -= new PrintPageEventHandler(PrintPage);
             printDocument.PrintPage += new PrintPageEventHandler(PrintPage);
             printDocument.Print();
         }
@@ -36,6 +37,7 @@ namespace WMS.Library
         /// </summary>
         public void PrintView(IWin32Window window)
         {
+            this.printDocument.PrintPage -= new PrintPageEventHandler(PrintPage);
             this.printDocument.PrintPage += new PrintPageEventHandler(PrintPage);
             PrintPreviewDialog printPreViewdlg = new PrintPreviewDialog();
             printPreViewdlg.Document = printDocument;
@@ -44,6 +46,7 @@ namespace WMS.Library
 
         public void PrintView()
         {
+            this.printDocument.PrintPage -= new PrintPageEventHandler(PrintPage);
             this.printDocument.PrintPage += new PrintPageEventHandler(PrintPage);
             PrintPreviewDialog printPreViewdlg = new PrintPreviewDialog();
             printPreViewdlg.Document = printDocument;

@@ -178,9 +178,9 @@ namespace WMS.Library
 
                 if (result != null && !(result is DBNull))
                 {
-                    if (obj1 is int && (result is double || result is short || result is int))
+                    if (obj1 is int && (result is double || result is short || result is int || result is decimal || result is long))
                     {
-                        value = int.Parse(result.ToString().Trim());
+                        value = Convert.ToInt32(result);
                         obj1 = (T)((object)(value));
                     }
                     else

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Collections;
+using System.Text.RegularExpressions;
 
 namespace WMS.Library
 {
@@ -62,7 +63,7 @@ namespace WMS.Library
                     sql = where.WhereIf(objName, obj1, sql);
                 }
 
-                sql = sql.Replace("@" + objName, string.Format(GetSqlString(obj1), Filter(obj1)));
+                sql = Regex.Replace(sql, "@" + Regex.Escape(objName) + @"\b", string.Format(GetSqlString(obj1), Filter(obj1)).Replace("$", "$$"));
             }
             return sql;
         }
@@ -79,7 +80,7 @@ namespace WMS.Library
                 {
                     sql = where.WhereIf(objName, parameter.Value, sql);
                 }
-                sql = sql.Replace(string.Format("@{0}", parameter.Key), string.Format(GetSqlString(parameter.Value), Filter(parameter.Value)));
+                sql = Regex.Replace(sql, "@" + Regex.Escape(objName) + @"\b", string.Format(GetSqlString(parameter.Value), Filter(parameter.Value)).Replace("$", "$$"));
             }
             return sql;
         }
@@ -94,7 +95,11 @@ namespace WMS.Library
 
                 str = str.Replace("'", "");
 
-                str = str.Replace("&Quotes&", "'");
+                //only raw SQL (TypeSqlNOSymbol) turns the marker into a quote; a value keeps it as text
+                if (obj is TypeSqlNOSymbol)
+                {
+                    str = str.Replace("&Quotes&", "'");
+                }
             }
             return str;
         }

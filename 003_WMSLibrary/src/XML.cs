@@ -67,7 +67,7 @@ namespace WMS.Library
             foreach (XmlNode xn in nodeList)
             {
                 //如果满足条件则返回该节点属性值
-                if (xn.Attributes[name].Value.ToString().Trim() == nameValue)
+                if (xn.Attributes?[name]?.Value.ToString().Trim() == nameValue)
                 {
                     value = xn.Attributes[attributes].Value;
                     break;
@@ -94,7 +94,7 @@ namespace WMS.Library
             foreach (XmlNode xn in nodeList)
             {
                 //如果满足条件
-                if (xn.Attributes[name].Value.ToString().Trim() == nameValue)
+                if (xn.Attributes?[name]?.Value.ToString().Trim() == nameValue)
                 {
                     xn.Attributes[attributes].Value = attributesValue;
                     ip = true;

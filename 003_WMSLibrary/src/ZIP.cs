@@ -28,6 +28,11 @@ namespace WMS.Library
                 string beforepath = "";
                 while ((entry = zipStream.GetNextEntry()) != null)
                 {
+                    //an entry may not leave the target folder
+                    if (Path.IsPathRooted(entry.Name) || Array.IndexOf(entry.Name.Split('/', '\\'), "..") >= 0)
+                    {
+                        throw new IOException("Entry outside the target folder: " + entry.Name);
+                    }
                     beforepath = Path.GetDirectoryName(entry.Name);
                     if (beforepath.IndexOf("\\") >= 0)
                     {
@@ -59,6 +64,7 @@ namespace WMS.Library
                         rootDir = fileDir + "\\" + beforepath;
                     if (fileName != String.Empty)
                     {
+                        Directory.CreateDirectory(rootDir);
                         fs = File.Create(rootDir + "\\" + fileName);
                         int size = 2048;
                         byte[] data = new byte[2048];

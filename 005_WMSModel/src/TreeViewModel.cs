@@ -79,14 +79,17 @@ namespace WMS.Model
 
          /// <summary>
          /// Equality is by TreeId alone, so two nodes with the same id but different names compare
-         /// equal. The cast throws InvalidCastException for a non-TreeViewModel and
-         /// NullReferenceException for null. GetHashCode is not overridden, so hash-based
-         /// collections may not agree with this equality.
+         /// equal; null or another type is not equal. The hash code follows TreeId.
          /// </summary>
          public override bool Equals(object obj)
          {
-             TreeViewModel model = (TreeViewModel)obj;
-             return (model.TreeId == this.TreeId);
+             TreeViewModel model = obj as TreeViewModel;
+             return (model != null && model.TreeId == this.TreeId);
+         }
+
+         public override int GetHashCode()
+         {
+             return TreeId.GetHashCode();
          }
     }
 }
