@@ -41,11 +41,11 @@ namespace WMS.Tests
         {
             CheckOutModel model = new CheckOutModel { Status = 1, StatusName = "新" };
             Hashtable dic = new Hashtable();
-            dic["Name"] = "x";
+            dic["Name"] = "a&Quotes&b";
             foreach (Func<object, string, string, string> convert in new Func<object, string, string, string>[] { fill.ModelConvertParameter, new AccessDBParameterFill().ModelConvertParameter })
             {
                 Assert.Equal("1 '新'", convert(model, "@Status @StatusName", ""));
-                Assert.Equal("'x'", convert(dic, "@p.Name", "p"));
+                Assert.Equal("'a&Quotes&b'", convert(dic, "@p.Name", "p"));
             }
         }
 
