@@ -109,13 +109,13 @@
         {
             // Changes the caller's model: its TypeName is replaced before the check.
             model.TypeName = this.typeName;
-            bool a = false;
+            bool flag = false;
             // A count above zero means the record exists.
             if (this._dal.IsExits(model) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
 
         /// <summary>

@@ -80,8 +80,7 @@ namespace WMS.BLL
         public CellModel SelectOneCell(string cellNO)
         {
             // Returns null when the bin code is unknown.
-            CellModel d = this._dal.SelectOneCell(cellNO);
-            return d;
+            return this._dal.SelectOneCell(cellNO);
         }
 
         /// <summary>

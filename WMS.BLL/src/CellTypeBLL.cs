@@ -32,13 +32,13 @@ namespace WMS.BLL
         public override bool Add(StockCellTypeBaseModel model)
         {
             // Starts false so that zero inserted rows reports failure.
-            bool a = false;
+            bool flag = false;
             // Any positive row count means the insert worked.
             if (this._dal.Insert(model) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
 
         /// <summary>
@@ -49,12 +49,12 @@ namespace WMS.BLL
         public override bool Update(StockCellTypeBaseModel model)
         {
             // Any positive row count means the update worked.
-            bool a = false;
+            bool flag = false;
             if (this._dal.Update(model) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
 
         /// <summary>
@@ -75,12 +75,12 @@ namespace WMS.BLL
         public override bool Delete(int wareUnitId)
         {
             // Any positive row count means the delete worked.
-            bool a = false;
+            bool flag = false;
             if (this._dal.Delete(wareUnitId) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
 
         /// <summary>
@@ -90,13 +90,13 @@ namespace WMS.BLL
         /// <returns>返回是否存在</returns>
         public override bool IsExits(StockCellTypeBaseModel wareUnit)
         {
-            bool a = false;
+            bool flag = false;
             // A count above zero means the bin type exists.
             if (this._dal.IsExits(wareUnit) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
         #endregion
 

@@ -84,7 +84,7 @@ namespace WMS.BLL
         /// </summary>
         /// <param name="taryNO"></param>
         /// <returns></returns>
-        public WMS.Model.CheckInOrderModel SelectForTaryNO(string taryNO)
+        public CheckInOrderModel SelectForTaryNO(string taryNO)
         {
             // A non-null result means this tray number has already been scanned.
             return _dal.SelectForTaryNO(taryNO);

@@ -34,13 +34,13 @@
         public int SelectDiffenrceCount(SelectDiffenrceCountWhereModel where)
         {
             // The data layer gives a double, so it is clamped here and truncated below.
-            double d = this._dal.SelectDiffenrceCount(where);
+            double count = this._dal.SelectDiffenrceCount(where);
             // A negative value, such as a failure code, is reported as zero.
-            if(d < 0) {
-                d = 0;
+            if(count < 0) {
+                count = 0;
             }
             // Casting to int drops any fraction; for example, 3.9 becomes 3.
-            return (int)d;
+            return (int)count;
         }
 
         /// <summary> 

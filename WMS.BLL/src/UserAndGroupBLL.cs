@@ -35,14 +35,14 @@ namespace WMS.BLL
         public bool Update(IList<UserAndGroupModel> addUserGroups, IList<UserAndGroupModel> deleteUserGroups)
         {
             // Starts false so that zero changed rows reports failure.
-            bool a = false;
+            bool flag = false;
             // Any positive total across adds and deletes returns true, even if only part of it was
             // applied.
             if (this._dal.Update(addUserGroups, deleteUserGroups) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
         #endregion
     }

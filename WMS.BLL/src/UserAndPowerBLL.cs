@@ -36,13 +36,13 @@ namespace WMS.BLL
         public bool Update(IList<UserAndPowerModel> addUserPowers, IList<UserAndPowerModel> deleteUserPowers)
         {
             // Starts false so that a zero or negative row count reports failure.
-            bool a = false;
+            bool flag = false;
             // A single changed row from either list is enough to return true.
             if (this._dal.Update(addUserPowers, deleteUserPowers) > 0)
             {
-                a = true;
+                flag = true;
             }
-            return a;
+            return flag;
         }
         #endregion
     }

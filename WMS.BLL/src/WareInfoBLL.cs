@@ -19,8 +19,8 @@ namespace WMS.BLL
         {
             // A new data-layer object is made on each call; an empty BarCode returns every
             // product.
-            WareInfoDAL _dal = new WareInfoDAL();
-            return _dal.Select(where);
+            WareInfoDAL dal = new WareInfoDAL();
+            return dal.Select(where);
         }
 
         /// <summary>
@@ -30,9 +30,9 @@ namespace WMS.BLL
         /// <returns>执行成功返回第一个商品视图,否则返回null</returns>
         public WareInfoDetailModel SelectOneWareInfo(string barCode)
         {
-            WareInfoDAL _dal = new WareInfoDAL();
+            WareInfoDAL dal = new WareInfoDAL();
             // Returns only the first matching product, or null.
-            return _dal.SelectOneWareInfo(barCode);
+            return dal.SelectOneWareInfo(barCode);
         }
         #endregion
     }

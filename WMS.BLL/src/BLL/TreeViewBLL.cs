@@ -23,10 +23,10 @@ namespace BLL
 
         public IList<TreeViewModel> SelectUserAllPowerShowMainTree(UsersModel user , IList<UserGroupModel> userGroups)
         {
-            IList<TreeViewModel>e = _dal.SelectUserAllPowerShowMainTree(user, userGroups);
-            SelectParentPower(e , GetTreeViewList());
-            Sort(e);
-            return e;
+            IList<TreeViewModel> userPower = _dal.SelectUserAllPowerShowMainTree(user, userGroups);
+            SelectParentPower(userPower , GetTreeViewList());
+            Sort(userPower);
+            return userPower;
         }
 
         private void Sort(IList<TreeViewModel> tempPower)

@@ -21,21 +21,21 @@ namespace WMS.DAL
         {
               historyDB.Str = historyDBStr;
               HistoryLogModel historyLogModel=new HistoryLogModel();
-              IDictionary<string , object> paper = new Dictionary<string , object>();
-              paper.Add("HistoryDB" , historyDB);
-              paper.Add("AddDate" , DateTime.Now.AddDays(-days));
-              int getnumber=0; ;
+              IDictionary<string , object> parameters = new Dictionary<string , object>();
+              parameters.Add("HistoryDB" , historyDB);
+              parameters.Add("AddDate" , DateTime.Now.AddDays(-days));
+              int rowCount=0;
               historyLogModel.HistoryTypeId = toHistoryType;
               historyLogModel.StartTime=DateTime.Now; 
-              getnumber = _dal.ToHistoryBaseTables(historyDB); 
-              getnumber += _dal.CheckOutToHistory(paper);
-              getnumber += _dal.CheckInToHistory(paper);
-              getnumber += _dal.CheckStockToHistory(paper);
-              logBll.Insert(GetLogModel(string.Format("转历史{0}条数据",getnumber)));
+              rowCount = _dal.ToHistoryBaseTables(historyDB); 
+              rowCount += _dal.CheckOutToHistory(parameters);
+              rowCount += _dal.CheckInToHistory(parameters);
+              rowCount += _dal.CheckStockToHistory(parameters);
+              logBll.Insert(GetLogModel(string.Format("转历史{0}条数据",rowCount)));
               historyLogModel.EndTime=DateTime.Now;
-              historyLogModel.Message=string.Format("本次归档影响数量{0}条" , getnumber);
+              historyLogModel.Message=string.Format("本次归档影响数量{0}条" , rowCount);
               historyLogBll.Insert(historyLogModel);
-            return getnumber;
+            return rowCount;
         }
 
         private LogModel GetLogModel(string logContext)
