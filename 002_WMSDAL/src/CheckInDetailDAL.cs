@@ -76,7 +76,6 @@ namespace WMS.DAL
             toCellDal.Helper = this.Helper;
             ToCellModel toCellModel = new ToCellModel();
             toCellModel.CellId = cellId;
-            toCellModel.CellId = cellId;
             toCellModel.Server = 0;
             toCellModel.Status = 0;
             toCellModel.ToCellType = 0;

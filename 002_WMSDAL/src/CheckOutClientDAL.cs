@@ -41,7 +41,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public CheckOutClientModel SelectForCheckOutNO(string chckNO)
         {
-            return (CheckOutClientModel)Helper.QueryForModel<CheckOutClientModel>("CheckOutClientMap.SelectForCheckNO", chckNO);
+            return Helper.QueryForModel<CheckOutClientModel>("CheckOutClientMap.SelectForCheckNO", chckNO);
         }
         /// <summary>
         /// 根据绑定配送信息的单据号查出配送信息
@@ -49,7 +49,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public CheckOutClientModel SelectForInvoiceNO(string invoiceNO)
         {
-            return (CheckOutClientModel)Helper.QueryForModel<CheckOutClientModel>("CheckOutClientMap.SelectForInvoiceNO", invoiceNO);
+            return Helper.QueryForModel<CheckOutClientModel>("CheckOutClientMap.SelectForInvoiceNO", invoiceNO);
         }
         /// <summary>
         /// 更新绑定单及插入单据

@@ -107,7 +107,7 @@ namespace WMS.DAL
         /// </summary>
         /// <param name="checkOutModel">出库单模型</param>
         /// <returns>影响的行数</returns>
-        public int Update(CheckOutModel checkOutModel, CheckOutClientModel checkOutClientModel, WMS.Model.InvoiceModel invoiceModel)
+        public int Update(CheckOutModel checkOutModel, CheckOutClientModel checkOutClientModel, InvoiceModel invoiceModel)
         {
             // Updates the invoice (only when it has a non-blank number), the client link and the
             // order in one batch. A null InvoiceNO throws.

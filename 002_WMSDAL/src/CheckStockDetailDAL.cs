@@ -145,14 +145,14 @@ namespace WMS.DAL
             checkStockDal.Helper = Helper;
             // The done numbers are worked out before the batch starts. Only the writes happen
             // inside it.
-            IList<CheckStockLockStockDetailModel> CheckStockLockStockDetailModelList =
+            IList<CheckStockLockStockDetailModel> checkStockLockStockDetailModelList =
                 this.GetCheckStockLockStockDetailModel(list, checkStockModel);
             Helper.ExecuteBatch(delegate
              {
                  // The count status is updated first. Then each lock's done number is written,
                  // then each detail's counted number.
                  row += checkStockDal.UpdateStatus(checkStockModel);
-                 foreach (CheckStockLockStockDetailModel model in CheckStockLockStockDetailModelList)
+                 foreach (CheckStockLockStockDetailModel model in checkStockLockStockDetailModelList)
                  {
                      row += this.Helper.ExecuteNonQuery("CheckStockDetailMap.UpdateCheckStockLockStockCheckStockDoneStockNumber", model);
                  }

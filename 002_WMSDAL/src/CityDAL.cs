@@ -43,7 +43,7 @@ namespace WMS.DAL
         }
         public bool SelectOneCityNameIsExits(CityModel model)
         {
-            return Helper.QueryForObject<int>("CityMap.SelectOneCityNameIsExits", model) > 0 ? true : false;
+            return Helper.QueryForObject<int>("CityMap.SelectOneCityNameIsExits", model) > 0;
         }
 
         public int Delete(int cityId)

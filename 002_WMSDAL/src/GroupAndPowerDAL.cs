@@ -12,14 +12,12 @@ namespace WMS.DAL
     {
         public int Insert(GroupAndPowerModel powerModel)
         {
-            int row = Helper.ExecuteNonQuery("GroupAndPowerMap.InsertOne", powerModel);
-            return row;
+            return Helper.ExecuteNonQuery("GroupAndPowerMap.InsertOne", powerModel);
         }
 
         public int Delete(GroupAndPowerModel powerModel)
         {
-            int row = Helper.ExecuteNonQuery("GroupAndPowerMap.DeletePower", powerModel);
-            return row;
+            return Helper.ExecuteNonQuery("GroupAndPowerMap.DeletePower", powerModel);
         }
         /// <summary>
         /// 删除一个组拥有的所有权限 
@@ -29,8 +27,7 @@ namespace WMS.DAL
         public int DeleteGroupAllPower(int grouId)
         {
             // The group id is passed as a bare int parameter rather than as a model.
-            int row = Helper.ExecuteNonQuery("GroupAndPowerMap.DeleteGroupAllPower", grouId);
-            return row;
+            return Helper.ExecuteNonQuery("GroupAndPowerMap.DeleteGroupAllPower", grouId);
         }
         /// <summary>
         /// 查询一个组拥有的所有权限 

@@ -13,17 +13,17 @@ namespace WMS.DAL
         {
             // Builds a comma-separated ORDER BY fragment, e.g. two policies give " A asc, B desc".
             // An empty list returns "", which means the default order.
-            string OrderByStr = "";
+            string orderByStr = "";
             foreach (DownCellOrderByModel obj in policyList)
             {
-                OrderByStr += string.Format(" {0} {1},", obj.PolicyField, obj.FiledOrderByStr);
+                orderByStr += string.Format(" {0} {1},", obj.PolicyField, obj.FiledOrderByStr);
             }
-            if (OrderByStr != "")
+            if (orderByStr != "")
             {
                 // Drops the trailing comma left by the loop.
-                OrderByStr = OrderByStr.Remove(OrderByStr.Length - 1);
+                orderByStr = orderByStr.Remove(orderByStr.Length - 1);
             }
-            return OrderByStr;
+            return orderByStr;
         }
         /// <summary>
         /// 策略表
@@ -39,12 +39,12 @@ namespace WMS.DAL
             // Wrapped in TypeSqlNOSymbol so the fragment can be passed to the map as a value.
             // Because the order clause is built from stored policy fields, those fields end up in
             // the SQL text.
-            TypeSqlNOSymbol str = new TypeSqlNOSymbol();
+            TypeSqlNOSymbol symbol = new TypeSqlNOSymbol();
 
-            str.Str = GetOrderByString(policyList);
+            symbol.Str = GetOrderByString(policyList);
 
             dict.Add("LibraryOrderNO", libraryOrderNO);
-            dict.Add("OrderByStr",str);
+            dict.Add("OrderByStr",symbol);
             return Helper.QueryForList<ViewLibraryOrderDetailModel2>("LibraryOrderDetailMap.SelectPrint2", dict);
         }
     }

@@ -120,11 +120,11 @@ namespace WMS.DAL
                         IList<StockModel> stockList = stockDal.SelectForBarCodeAndCreateNumber(dic);
                         // Stock use counts are updated as each stock row is taken, so later
                         // details in the same batch see the reduced quantities.
-                        IList<StockModel> _stockList = GetLastStock(stockList, checkOutDetailModel, (model) => { stockDal.UpdateStockUseNumber(model); });
+                        IList<StockModel> lastStockList = GetLastStock(stockList, checkOutDetailModel, (model) => { stockDal.UpdateStockUseNumber(model); });
 
                         //生成指定储位信息并保存到数据库
 
-                        foreach (StockModel stockModel in _stockList)
+                        foreach (StockModel stockModel in lastStockList)
                         {
                             if (toLocationDal.Insert(GetLocationModel(stockModel, checkOutDetailModel)) != 1)
                             {
@@ -170,7 +170,7 @@ namespace WMS.DAL
         {
                 CheckOutModel checkOutModel = new CheckOutModel();
                 checkOutModel.CheckOutNO = checkOutNO;
-                checkOutModel.Status = 1;
+                checkOutModel.Status = (int)CheckOutStatus.分配明细;
                 return checkOutModel;
         }
         /// <summary>

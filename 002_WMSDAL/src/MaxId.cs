@@ -17,9 +17,7 @@ namespace WMS.DAL
         {
             // Reads the latest id through the shared helper; correct only on the same connection
             // and transaction as the insert just made.
-            int id = Helper.QueryForObject<int>("MaxId.SelectMaxId",null);
-            
-            return id;
+            return Helper.QueryForObject<int>("MaxId.SelectMaxId",null);
         }
     }
 }

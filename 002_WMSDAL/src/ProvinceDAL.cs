@@ -40,11 +40,11 @@ namespace WMS.DAL
         }
         public bool SelectOneProvinceNameIsExits(ProvinceModel model)
         {
-            return Helper.QueryForObject<int>("ProvinceMap.SelectOneProvinceNameIsExits", model) > 0 ? true : false;
+            return Helper.QueryForObject<int>("ProvinceMap.SelectOneProvinceNameIsExits", model) > 0;
         }
         public bool Delete(int provinceId)
         {
-            return Helper.ExecuteNonQuery("ProvinceMap.Delete", provinceId) > 0 ? true : false;
+            return Helper.ExecuteNonQuery("ProvinceMap.Delete", provinceId) > 0;
         }
     }
 }

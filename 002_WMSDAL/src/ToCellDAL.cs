@@ -59,7 +59,7 @@ namespace WMS.DAL
         /// <param name="model">实体</param>
         public ToCellModel SelectOneToCell(ToCellModel model)
         {
-            return (ToCellModel)Helper.QueryForModel<ToCellModel>("ToCellMap.SelectOneToCell", model);
+            return Helper.QueryForModel<ToCellModel>("ToCellMap.SelectOneToCell", model);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace WMS.DAL
         /// <param name="checkInOrderId">入库单明细主键Id</param>
         public ToCellModel SelectForCheckInOrderId(int checkInOrderId)
         {
-            return (ToCellModel)Helper.QueryForModel<ToCellModel>("ToCellMap.SelectForCheckInOrderId", checkInOrderId);
+            return Helper.QueryForModel<ToCellModel>("ToCellMap.SelectForCheckInOrderId", checkInOrderId);
         }
         /// <summary>
         /// 删除一条上架信息
@@ -86,7 +86,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public IList<ToCellDetailModel> SelectForTaryNO(string taryNO)
         {
-            return (IList<ToCellDetailModel>)Helper.QueryForList<ToCellDetailModel>("ToCellMap.SelectForTaryNO", taryNO);
+            return Helper.QueryForList<ToCellDetailModel>("ToCellMap.SelectForTaryNO", taryNO);
         }
         /// <summary>
         /// 根据主键删除上架数据
@@ -174,9 +174,9 @@ namespace WMS.DAL
                 // status is left alone.
                 if (ChekInUpCellOver(tary.UsedOrderNO, checkInModel))
                 {
-                    checkInDal.UpdateStatus(GetCheckInModel(tary.UsedOrderNO, 5));
+                    checkInDal.UpdateStatus(GetCheckInModel(tary.UsedOrderNO, (int)CheckInStatus.上架完成));
                 }
-                else if(checkInModel.CheckInStatusId == 3)
+                else if(checkInModel.CheckInStatusId == (int)CheckInStatus.生成入库单并上传WMS)
                 {
                     checkInDal.UpdateStatus(GetCheckInModel(tary.UsedOrderNO, 4));
                 }

@@ -14,9 +14,7 @@ namespace WMS.DAL
         /// </summary>
         public IList<TreeViewModel> SelectTreeViewAll()
         {
-            IList<TreeViewModel> list = new List<TreeViewModel>();
-            list = this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectTreeViewAll");
-            return list;
+            return this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectTreeViewAll");
         }
 
         /// <summary>
@@ -54,16 +52,12 @@ namespace WMS.DAL
 
         public IList<TreeViewModel> SelectUserPower(UsersModel user)
         {
-            IList<TreeViewModel> list = new List<TreeViewModel>();
-            list = this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectUserPower", user);
-            return list;
+            return this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectUserPower", user);
         }
 
         public IList<TreeViewModel> SelectGroupPower(UserGroupModel userGroup)
         {
-            IList<TreeViewModel> list = new List<TreeViewModel>();
-            list = this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectGroupPower", userGroup);
-            return list;
+            return this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectGroupPower", userGroup);
         }
 
         /// <summary>
@@ -98,16 +92,12 @@ namespace WMS.DAL
 
         public IList<TreeViewModel> SelectUserPowerShowMainTree(UsersModel user)
         {
-            IList<TreeViewModel> list = new List<TreeViewModel>();
-            list = this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectUserPowerShowMainTree", user);
-            return list;
+            return this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectUserPowerShowMainTree", user);
         }
 
         public IList<TreeViewModel> SelectGroupPowerShowMainTree(UserGroupModel userGroup)
         {
-            IList<TreeViewModel> list = new List<TreeViewModel>();
-            list = this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectGroupPowerShowMainTree", userGroup);
-            return list;
+            return this.Helper.QueryForList<TreeViewModel>("TreeViewMap.SelectGroupPowerShowMainTree", userGroup);
         }
     }
 }

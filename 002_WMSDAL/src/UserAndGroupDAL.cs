@@ -6,14 +6,12 @@ namespace WMS.DAL
     {
         public int Insert(Model.UserAndGroupModel model)
         {
-            int result = base.Helper.ExecuteNonQuery("UserAndGroup.InsertOne", model);
-            return result;
+            return base.Helper.ExecuteNonQuery("UserAndGroup.InsertOne", model);
         }
 
         public int Delete(Model.UserAndGroupModel model)
         {
-            int result = base.Helper.ExecuteNonQuery("UserAndGroup.Delete", model);
-            return result;
+            return base.Helper.ExecuteNonQuery("UserAndGroup.Delete", model);
         }
 
         /// <summary>
@@ -21,8 +19,7 @@ namespace WMS.DAL
         /// </summary>
         public int DeleteUserAllGroup(int userId)
         {
-            int result = base.Helper.ExecuteNonQuery("UserAndGroup.DeleteUserAllGroup", userId);
-            return result;
+            return base.Helper.ExecuteNonQuery("UserAndGroup.DeleteUserAllGroup", userId);
         }
 
         /// <summary>

@@ -12,14 +12,12 @@ namespace WMS.DAL
 
         public int Insert(UserAndPowerModel powerModel)
         {
-            int row = Helper.ExecuteNonQuery("UserAndPowerMap.InsertOne", powerModel);
-            return row;
+            return Helper.ExecuteNonQuery("UserAndPowerMap.InsertOne", powerModel);
         }
 
         public int Delete(UserAndPowerModel powerModel)
         {
-            int row = Helper.ExecuteNonQuery("UserAndPowerMap.DeletePower", powerModel);
-            return row;
+            return Helper.ExecuteNonQuery("UserAndPowerMap.DeletePower", powerModel);
 
         }
 

@@ -11,8 +11,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public IList<UserGroupModel> SelectAllGroup()
         {
-            IList<UserGroupModel> allGroup = Helper.QueryForList<UserGroupModel>("UserGroupMap.SelectAllGroup", null);
-            return allGroup;
+            return Helper.QueryForList<UserGroupModel>("UserGroupMap.SelectAllGroup", null);
         }
         /// <summary>
         /// 查询组
@@ -20,8 +19,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public IList<UserGroupModel> SelectGroup(UserGroupModel model)
         {
-            IList<UserGroupModel> list = Helper.QueryForList<UserGroupModel>("UserGroupMap.SelectGroup",model);
-            return list;
+            return Helper.QueryForList<UserGroupModel>("UserGroupMap.SelectGroup",model);
         }
         /// <summary>
         /// 组是否已经存在
@@ -30,8 +28,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public UserGroupModel SelectGroupIsExits(UserGroupModel model)
         {
-            UserGroupModel user = Helper.QueryForModel<UserGroupModel>("UserGroupMap.SelectGroupIsExits",model);
-            return user;
+            return Helper.QueryForModel<UserGroupModel>("UserGroupMap.SelectGroupIsExits",model);
         }
         /// <summary>
         /// 查询用户组
@@ -39,8 +36,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public IList<UserGroupModel> SelectUserGroupList(UsersModel user)
         {
-            IList<UserGroupModel> list = Helper.QueryForList<UserGroupModel>("UserGroupMap.SelectUserGroup", user);
-            return list;
+            return Helper.QueryForList<UserGroupModel>("UserGroupMap.SelectUserGroup", user);
         }
         /// <summary>
         /// 添加组

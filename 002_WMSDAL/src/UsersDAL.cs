@@ -18,8 +18,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public UsersModel SelectCertain(UsersModel model)
         {
-            UsersModel user = this.Helper.QueryForModel<UsersModel>("UsersMap.SelectCertain", model);
-            return user;
+            return this.Helper.QueryForModel<UsersModel>("UsersMap.SelectCertain", model);
         }
 
 
@@ -70,8 +69,7 @@ namespace WMS.DAL
 
         public UsersModel SelectCertain(int userId)
         {
-            UsersModel user = this.Helper.QueryForModel<UsersModel>("UsersMap.SelectCertainForUserId", userId);
-            return user;
+            return this.Helper.QueryForModel<UsersModel>("UsersMap.SelectCertainForUserId", userId);
         }
 
         /// <summary>
@@ -80,8 +78,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public IList<UsersModel> SelectOneGroupAllUser(UserGroupModel userGroup)
         {
-            IList<UsersModel> userList = this.Helper.QueryForList<UsersModel>("UsersMap.SelectOneGroupAllUser", userGroup);
-            return userList;
+            return this.Helper.QueryForList<UsersModel>("UsersMap.SelectOneGroupAllUser", userGroup);
         }
 
         /// <summary>
@@ -92,8 +89,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public int Insert(UsersModel user)
         {
-            int row = Helper.ExecuteNonQuery("UsersMap.InsertOneUser", user);
-            return row;
+            return Helper.ExecuteNonQuery("UsersMap.InsertOneUser", user);
         }
         /// <summary>
         /// 创造一个完整的用户，也建立在UserAndGroup之间的外键关系，包括组、部门、角色
@@ -165,8 +161,7 @@ namespace WMS.DAL
 
         public int Delete(UsersModel user)
         {
-            int row = Helper.ExecuteNonQuery("UsersMap.DeleteUser", user);
-            return row;
+            return Helper.ExecuteNonQuery("UsersMap.DeleteUser", user);
 
         }
 

@@ -14,9 +14,7 @@ namespace WMS.DAL
         public IList<ViewWareType2Model> SelectWareType2All()
         {
             // The empty list is replaced straight away by the query result.
-            IList<ViewWareType2Model> list = new List<ViewWareType2Model>();
-            list = Helper.QueryForList<ViewWareType2Model>("ViewWareType2Map.SelectWareType2All",null); 
-            return list;
+            return Helper.QueryForList<ViewWareType2Model>("ViewWareType2Map.SelectWareType2All",null);
         }
     }
 }

@@ -10,12 +10,7 @@ namespace WMS.DAL
         /// </summary>
         public IList<ViewWareType3Model>  SelectWareType3All()
         {
-            IList<ViewWareType3Model> nestList = new List<ViewWareType3Model>();
-
-            // The list created above is replaced by the query result.
-            nestList= this.Helper.QueryForList<ViewWareType3Model>("ViewWareType3Map.SelectWareType3All", null);
-
-            return nestList;
+            return this.Helper.QueryForList<ViewWareType3Model>("ViewWareType3Map.SelectWareType3All", null);
         }
 
     }

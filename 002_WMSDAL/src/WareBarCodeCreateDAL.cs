@@ -11,7 +11,7 @@ namespace WMS.DAL
         /// <summary>
         /// 流水码开始值
         /// </summary>
-        private const long barCode = 690001;
+        private const long startBarCode = 690001;
         /// <summary>
         /// 查询最大编码!
         /// </summary>
@@ -27,9 +27,9 @@ namespace WMS.DAL
                     maxBarCodeValue = long.Parse(value);
                     // Numbering never starts below the base value. An empty or low maximum becomes
                     // 690001, so the first code issued is 690002.
-                    if (maxBarCodeValue < barCode)
+                    if (maxBarCodeValue < startBarCode)
                     {
-                        maxBarCodeValue = barCode;
+                        maxBarCodeValue = startBarCode;
                     }
                     // Pre-increment, so the stored value equals the one returned.
                     InsertMaxBarCode(++maxBarCodeValue);

@@ -27,7 +27,6 @@ namespace WMS.DAL
         {
             // The cell DAL shares this helper so its lookup runs inside the same batch.
             CellDAL cellDal = new CellDAL();
-            BaseTypeModel useType = new BaseTypeModel();
             cellDal.Helper = this.Helper;
             WareInfoDetailModel wareInfoDetail = new WareInfoDetailModel();
             this.Helper.ExecuteBatch(delegate

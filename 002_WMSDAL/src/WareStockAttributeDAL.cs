@@ -43,7 +43,7 @@ namespace WMS.DAL
         {
             // The cast is redundant; QueryForModel is already typed, and the result may be null
             // when no row matches.
-            return (WareStockAttributeModel)Helper.QueryForModel<WareStockAttributeModel>("WareStockAttributeMap.SelectStockAttribute", barCode);
+            return Helper.QueryForModel<WareStockAttributeModel>("WareStockAttributeMap.SelectStockAttribute", barCode);
         }
     }
 }

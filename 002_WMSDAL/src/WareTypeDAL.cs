@@ -11,9 +11,7 @@ namespace WMS.DAL
       
         public IList<WareTypeModel> SelectWareTypeAllForParent(ViewWareType2Model viewWareType2Model)
         {
-            IList<WareTypeModel> wareTypeModelList = new List<WareTypeModel>();
-            wareTypeModelList=Helper.QueryForList<WareTypeModel>("WareTypeMap.SelectWareTypeAllForParent",viewWareType2Model);
-            return wareTypeModelList;
+            return Helper.QueryForList<WareTypeModel>("WareTypeMap.SelectWareTypeAllForParent",viewWareType2Model);
         }
         /// <summary>
         /// 插入一个商品类别
@@ -27,7 +25,7 @@ namespace WMS.DAL
             Helper.ExecuteBatch(()=>
             {
                 Helper.ExecuteNonQuery("WareTypeMap.InsertOneWareType", model);
-                ((WareTypeModelBase)model).WareTypeId = new MaxId(Helper).GetMaxId();
+                model.WareTypeId = new MaxId(Helper).GetMaxId();
                 wareTypeModel = SelectOneWareType(model);
                 
             });
@@ -80,7 +78,7 @@ namespace WMS.DAL
         /// <returns></returns>
         public WareTypeModel SelectOneWareType(WareTypeModel model)
         {
-            return (WareTypeModel)Helper.QueryForModel<WareTypeModel>("WareTypeMap.SelectOneWareType", model);
+            return Helper.QueryForModel<WareTypeModel>("WareTypeMap.SelectOneWareType", model);
         }
         /// <summary>
         /// 查询商品类别是否存在
