@@ -63,15 +63,15 @@ namespace WMS.Library
         /// </summary>
         /// <param name="obj"></param>
         /// <param name="sql"></param>
-        /// <param name="attributes"></param>
+        /// <param name="properties"></param>
         /// <param name="prefix"></param>
         /// <returns></returns>
-        private string ModelConvertParameterObject(object obj, string sql, System.Reflection.PropertyInfo[] attributes, string prefix)
+        private string ModelConvertParameterObject(object obj, string sql, System.Reflection.PropertyInfo[] properties, string prefix)
         {
             bool isWhere = where.IsExitsIf(sql);
             object value;
             string parameterName;
-            foreach (System.Reflection.PropertyInfo item in attributes)
+            foreach (System.Reflection.PropertyInfo item in properties)
             {
                 value = item.GetValue(obj, null);
                 parameterName = string.Format("{0}{1}{2}", prefix, prefix == "" ? "" : ".", item.Name);

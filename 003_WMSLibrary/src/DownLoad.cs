@@ -12,31 +12,31 @@ namespace WMS.Library
         {
             try
             {
-                HttpWebRequest Myrq = (HttpWebRequest)System.Net.WebRequest.Create(URL);
-                HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
-                long totalBytes = myrp.ContentLength;
+                HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(URL);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                long totalBytes = response.ContentLength;
                 if (prog != null && totalBytes >= 0)
                 {
                     prog.Maximum = (int)totalBytes;
                 }
-                Stream st = myrp.GetResponseStream();
-                Stream so = new FileStream(filename, System.IO.FileMode.Create);
+                Stream responseStream = response.GetResponseStream();
+                Stream fileStream = new FileStream(filename, System.IO.FileMode.Create);
                 long totalDownloadedByte = 0;
-                byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                byte[] buffer = new byte[1024];
+                int size = responseStream.Read(buffer, 0, buffer.Length);
+                while (size > 0)
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
+                    totalDownloadedByte = size + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
-                    so.Write(by, 0, osize);
+                    fileStream.Write(buffer, 0, size);
                     if (prog != null && totalBytes >= 0)
                     {
                         prog.Value = (int)totalDownloadedByte;
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    size = responseStream.Read(buffer, 0, buffer.Length);
                 }
-                so.Close();
-                st.Close();
+                fileStream.Close();
+                responseStream.Close();
             }
             catch (System.Exception)
             {

@@ -9,7 +9,7 @@ namespace WMS.Library
     /// </summary>
     public class Encrypt
     {
-        private byte[] aesKeys = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };//加密向量
+        private byte[] aesIV = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };//加密向量
  
         /// <summary>
         /// 加密
@@ -23,11 +23,11 @@ namespace WMS.Library
                 encryptKey = GetSubString(encryptKey, 32);
                 encryptKey = encryptKey.PadRight(32, ' ');
 
-                RijndaelManaged rDel = new RijndaelManaged();
-                rDel.Key = Encoding.UTF8.GetBytes(encryptKey.Substring(0,32));
-                rDel.IV = aesKeys;
+                RijndaelManaged rijndael = new RijndaelManaged();
+                rijndael.Key = Encoding.UTF8.GetBytes(encryptKey.Substring(0,32));
+                rijndael.IV = aesIV;
 
-                ICryptoTransform cTransform = rDel.CreateEncryptor();
+                ICryptoTransform cTransform = rijndael.CreateEncryptor();
                 byte[] toEncryptArray = Encoding.UTF8.GetBytes(encryptString);
                 byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
 
@@ -52,11 +52,11 @@ namespace WMS.Library
                 decryptKey = GetSubString(decryptKey, 32);
                 decryptKey = decryptKey.PadRight(32, ' ');
 
-                RijndaelManaged rDel = new RijndaelManaged();
-                rDel.Key = Encoding.UTF8.GetBytes(decryptKey);
-                rDel.IV = aesKeys;
+                RijndaelManaged rijndael = new RijndaelManaged();
+                rijndael.Key = Encoding.UTF8.GetBytes(decryptKey);
+                rijndael.IV = aesIV;
 
-                ICryptoTransform cTransform = rDel.CreateDecryptor();
+                ICryptoTransform cTransform = rijndael.CreateDecryptor();
                 byte[] toEncryptArray = Convert.FromBase64String(decryptString);
                 byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
 

@@ -43,7 +43,7 @@ namespace WMS.Library
 
                     //一条条添加记录(必须有一个Excel文档)
 
-                    PropertyInfo[] apt = data[0].GetType().GetProperties();
+                    PropertyInfo[] properties = data[0].GetType().GetProperties();
 
                     //取得插入语句
                     string format = "INSERT INTO [{0}$]({1}) VALUES({2});";
@@ -51,11 +51,10 @@ namespace WMS.Library
                     object[] attributes;
                     foreach (T obj in data)
                     {
-                        value = obj;
                         parame = "";
                         parameValues = "";
                         command.Parameters.Clear();
-                        foreach (PropertyInfo item in apt)
+                        foreach (PropertyInfo item in properties)
                         {
                             //取得值
                             value = item.GetValue(obj, null);

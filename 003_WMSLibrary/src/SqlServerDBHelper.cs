@@ -35,11 +35,11 @@ namespace WMS.Library
         /// <param name="isShowMessage"></param>
         public override int ExecuteNonQuery(string sqlName, object obj, bool isShowMessage)
         {
-            int op = 0;
+            int row = 0;
             try
             {
                 SqlCommand cmd = GetCommand(sqlName, obj);
-                op = cmd.ExecuteNonQuery();
+                row = cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -59,7 +59,7 @@ namespace WMS.Library
             {
                 design.CloseConnection();
             }
-            return op;
+            return row;
         }
 
         /// <summary>
@@ -162,13 +162,13 @@ namespace WMS.Library
         {
             int value = 0;
 
-            T obj1 = default(T);
-            object value1 = -10000;
+            T returnValue = default(T);
+            object noResultValue = -10000;
 
             //设定返回int类型时的结果
-            if (obj1 is int)
+            if (returnValue is int)
             {
-                obj1 = (T)value1;
+                returnValue = (T)noResultValue;
             }
 
             try
@@ -178,13 +178,13 @@ namespace WMS.Library
 
                 if (result != null && !(result is DBNull))
                 {
-                    if (obj1 is int && (result is double || result is short || result is int || result is decimal || result is long))
+                    if (returnValue is int && (result is double || result is short || result is int || result is decimal || result is long))
                     {
                         value = Convert.ToInt32(result);
-                        obj1 = (T)((object)(value));
+                        returnValue = (T)(object)value;
                     }
                     else
-                        obj1 = (T)result;
+                        returnValue = (T)result;
                 }
 
             }       
@@ -198,7 +198,7 @@ namespace WMS.Library
             {
                 design.CloseConnection();
             }
-            return obj1;
+            return returnValue;
         }
 
         /// <summary>

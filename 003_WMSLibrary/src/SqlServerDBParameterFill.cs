@@ -17,7 +17,7 @@ namespace WMS.Library
                 return sql;
             }
 
-            PropertyInfo[] attributes = obj.GetType().GetProperties();
+            PropertyInfo[] properties = obj.GetType().GetProperties();
 
             //基础类型包括System的命名空间与TypeSqlNOSymbol
             if (obj.GetType().Namespace == "System" || obj is TypeSqlNOSymbol)
@@ -32,7 +32,7 @@ namespace WMS.Library
             //实体类
             else
             {
-                sql = ModelConvertParameterObject(obj, sql, attributes, prefix);
+                sql = ModelConvertParameterObject(obj, sql, properties, prefix);
             }
 
             return sql;
@@ -51,19 +51,19 @@ namespace WMS.Library
         }
 
         //对象类型转换成sql
-        string ModelConvertParameterObject(object obj, string sql, PropertyInfo[] attributes, string prefix)
+        string ModelConvertParameterObject(object obj, string sql, PropertyInfo[] properties, string prefix)
         {
             bool isExitsIf = where.IsExitsIf(sql);
-            foreach (PropertyInfo attribute in attributes)
+            foreach (PropertyInfo property in properties)
             {
-                object obj1 = attribute.GetValue(obj, null);
-                string objName = string.Format("{0}{1}{2}", prefix, (prefix == "" ? "" : "."), attribute.Name);
+                object value = property.GetValue(obj, null);
+                string parameterName = string.Format("{0}{1}{2}", prefix, (prefix == "" ? "" : "."), property.Name);
                 if (isExitsIf)
                 {
-                    sql = where.WhereIf(objName, obj1, sql);
+                    sql = where.WhereIf(parameterName, value, sql);
                 }
 
-                sql = Regex.Replace(sql, "@" + Regex.Escape(objName) + @"\b", string.Format(GetSqlString(obj1), Filter(obj1)).Replace("$", "$$"));
+                sql = Regex.Replace(sql, "@" + Regex.Escape(parameterName) + @"\b", string.Format(GetSqlString(value), Filter(value)).Replace("$", "$$"));
             }
             return sql;
         }
@@ -72,15 +72,15 @@ namespace WMS.Library
         string ModelConvertParameterDictionary(IDictionary dic, string sql, string prefix)
         {
             bool isExitsIf = where.IsExitsIf(sql);
-            string objName;
+            string parameterName;
             foreach (DictionaryEntry parameter in dic)
             {
-                objName = string.Format("{0}{1}{2}", prefix, (prefix == "" ? "" : "."), parameter.Key);
+                parameterName = string.Format("{0}{1}{2}", prefix, (prefix == "" ? "" : "."), parameter.Key);
                 if (isExitsIf)
                 {
-                    sql = where.WhereIf(objName, parameter.Value, sql);
+                    sql = where.WhereIf(parameterName, parameter.Value, sql);
                 }
-                sql = Regex.Replace(sql, "@" + Regex.Escape(objName) + @"\b", string.Format(GetSqlString(parameter.Value), Filter(parameter.Value)).Replace("$", "$$"));
+                sql = Regex.Replace(sql, "@" + Regex.Escape(parameterName) + @"\b", string.Format(GetSqlString(parameter.Value), Filter(parameter.Value)).Replace("$", "$$"));
             }
             return sql;
         }

@@ -31,8 +31,7 @@ namespace WMS.Library
         public XmlNodeList GetFirstNode(XmlDocument xmlDoc)
         {
             //获取一级节点列表
-            XmlNodeList nodeList = xmlDoc.ChildNodes[1].ChildNodes;
-            return nodeList;
+            return xmlDoc.ChildNodes[1].ChildNodes;
         }
 
         /// <summary>
@@ -44,23 +43,22 @@ namespace WMS.Library
         public String GetFirstNodeAttributes(XmlDocument xmlDoc, String name)
         {
             //获取根节点属性Value
-            String value = xmlDoc.ChildNodes[1].Attributes[name].Value;
-            return value;
+            return xmlDoc.ChildNodes[1].Attributes[name].Value;
         }
 
         /// <summary>
         /// 返回所要节点的属性
         /// </summary>
-        /// <param name="xnmlPath">xml路径</param>
+        /// <param name="xmlPath">xml路径</param>
         /// <param name="name">节点属性名称</param>
         /// <param name="nameValue">节点属性值</param>
         /// <param name="attributes">所查节点属性名称</param>
         /// <returns>节点属性值</returns>
-        public object GetNodeAttributes(string xnmlPath, string name, string nameValue, string attributes)
+        public object GetNodeAttributes(string xmlPath, string name, string nameValue, string attributes)
         {
             object value = "";
             //获取xml文档
-            XmlDocument xmlDoc = this.GetXMLDocument(xnmlPath);
+            XmlDocument xmlDoc = this.GetXMLDocument(xmlPath);
             //根据该文档获取一级子节点列表
             XmlNodeList nodeList = xmlDoc.ChildNodes[1].ChildNodes;
             //遍历一级子节点列表			
@@ -79,16 +77,16 @@ namespace WMS.Library
         /// <summary>
         /// 更新属性
         /// </summary>
-        /// <param name="xnmlPath">xml路径</param>
+        /// <param name="xmlPath">xml路径</param>
         /// <param name="name">节点属性名称</param>
         /// <param name="nameValue">节点属性值</param>
         /// <param name="attributes">所查节点属性名称</param>
         /// <param name="attributesValue">所查节点属性值</param>
         /// <returns></returns>
-        public bool UpdateAttributes(string xnmlPath, string name, string nameValue, string attributes, string attributesValue)
+        public bool UpdateAttributes(string xmlPath, string name, string nameValue, string attributes, string attributesValue)
         {
-            bool ip = false;
-            XmlDocument xmlDoc = this.GetXMLDocument(xnmlPath);
+            bool isUpdated = false;
+            XmlDocument xmlDoc = this.GetXMLDocument(xmlPath);
             XmlNodeList nodeList = xmlDoc.ChildNodes[1].ChildNodes;
             //遍历一级子节点列表			
             foreach (XmlNode xn in nodeList)
@@ -97,12 +95,12 @@ namespace WMS.Library
                 if (xn.Attributes?[name]?.Value.ToString().Trim() == nameValue)
                 {
                     xn.Attributes[attributes].Value = attributesValue;
-                    ip = true;
+                    isUpdated = true;
                     break;
                 }
             }
-            xmlDoc.Save(xnmlPath);
-            return ip;
+            xmlDoc.Save(xmlPath);
+            return isUpdated;
         }
     }
 }
