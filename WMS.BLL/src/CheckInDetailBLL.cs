@@ -136,12 +136,12 @@
         /// <summary>
         /// 描述：查询储位ID为空的数量
         /// </summary>
-        /// <param name="checkOutNO">操作单号</param>
+        /// <param name="checkInNO">操作单号</param>
         /// <returns>返回储位ID为空的数量</returns>
-        public int SelectCellIdIsNullCountForCheckInNO(string checkOutNO)
+        public int SelectCellIdIsNullCountForCheckInNO(string checkInNO)
         {
             // Counts detail rows of the given order that still have no bin assigned.
-            return this._dal.SelectCellIdIsNullCountForCheckInNO(checkOutNO);
+            return this._dal.SelectCellIdIsNullCountForCheckInNO(checkInNO);
         }
 
         #endregion

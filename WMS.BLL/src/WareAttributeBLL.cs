@@ -16,12 +16,12 @@
         /// <summary>
         /// 描述:根据商品条码查询一个商品属性
         /// </summary>
-        /// <param name="baraCode">商品条码</param>
+        /// <param name="barCode">商品条码</param>
         /// <returns>执行成功返回执行成功返回商品属性模型,否则返回null</returns>
-        public WareAttributeModel SelecOnetWareAttribute(string baraCode)
+        public WareAttributeModel SelecOnetWareAttribute(string barCode)
         {
             // Returns null when no attribute exists for this barcode.
-            return this._dal.SelecOnetWareAttribute(baraCode);
+            return this._dal.SelecOnetWareAttribute(barCode);
         }
     }
 }
