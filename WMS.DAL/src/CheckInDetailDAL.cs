@@ -26,13 +26,13 @@ namespace WMS.DAL
         /// <summary>
         /// 根据入库单号得到入库明细表中CellId为空的个数
         /// </summary>
-        /// <param name="checkOutNO">入库单号</param>
+        /// <param name="checkInNO">入库单号</param>
         /// <returns>CellId为空的个数</returns>
-        public int SelectCellIdIsNullCountForCheckInNO(string checkOutNO)
+        public int SelectCellIdIsNullCountForCheckInNO(string checkInNO)
         {
             // Counts the order's detail rows that have no CellId. Zero means every detail has a
             // cell.
-            return this.Helper.QueryForObject<int>("CheckInDetailMap.SelectCellIdIsNullCountForCheckInNO", checkOutNO);
+            return this.Helper.QueryForObject<int>("CheckInDetailMap.SelectCellIdIsNullCountForCheckInNO", checkInNO);
         }
 
         /// <summary>

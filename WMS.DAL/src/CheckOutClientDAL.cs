@@ -37,11 +37,11 @@ namespace WMS.DAL
         /// <summary>
         /// 根据出出库单号查询配送信息
         /// </summary>
-        /// <param name="chckNO">出出库单号</param>
+        /// <param name="checkOutNO">出出库单号</param>
         /// <returns></returns>
-        public CheckOutClientModel SelectForCheckOutNO(string chckNO)
+        public CheckOutClientModel SelectForCheckOutNO(string checkOutNO)
         {
-            return Helper.QueryForModel<CheckOutClientModel>("CheckOutClientMap.SelectForCheckNO", chckNO);
+            return Helper.QueryForModel<CheckOutClientModel>("CheckOutClientMap.SelectForCheckNO", checkOutNO);
         }
         /// <summary>
         /// 根据绑定配送信息的单据号查出配送信息

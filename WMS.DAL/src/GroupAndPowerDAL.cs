@@ -22,12 +22,12 @@ namespace WMS.DAL
         /// <summary>
         /// 删除一个组拥有的所有权限 
         /// </summary>
-        /// <param name="grouId"></param>
+        /// <param name="groupId"></param>
         /// <returns></returns>
-        public int DeleteGroupAllPower(int grouId)
+        public int DeleteGroupAllPower(int groupId)
         {
             // The group id is passed as a bare int parameter rather than as a model.
-            return Helper.ExecuteNonQuery("GroupAndPowerMap.DeleteGroupAllPower", grouId);
+            return Helper.ExecuteNonQuery("GroupAndPowerMap.DeleteGroupAllPower", groupId);
         }
         /// <summary>
         /// 查询一个组拥有的所有权限 

@@ -37,12 +37,12 @@ namespace WMS.DAL
         /// <summary>
         /// 根据条码号查询
         /// </summary>
-        /// <param name="baraCode"></param>
+        /// <param name="barCode"></param>
         /// <returns></returns>
-        public WareAttributeModel SelecOnetWareAttribute(string baraCode)
+        public WareAttributeModel SelecOnetWareAttribute(string barCode)
         {
             // Returns the single mapped model for the bar code.
-            return this.Helper.QueryForModel<WareAttributeModel>("WareAttributeMap.SelecOnetWareAttribute", baraCode);
+            return this.Helper.QueryForModel<WareAttributeModel>("WareAttributeMap.SelecOnetWareAttribute", barCode);
         }
         #endregion
     }
