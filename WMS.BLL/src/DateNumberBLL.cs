@@ -26,14 +26,12 @@
         {
             // Builds the number as the model prefix, then today's date as yyyyMMdd, then the
             // padded counter.
-            string str = "";
             // When isToAdd is true the data layer is asked to advance the counter; when false the
             // current value is only read.
             DateNumberModel model = this._dal.SelectMaxNO(type, isToAdd);
             // A null model from the data layer throws here. Example: prefix "CK", date 20240105,
             // counter 7 with length 4 gives CK202401050007.
-            str = string.Format("{0}{1}{2}", model.StartStr, DateTime.Now.ToString("yyyyMMdd"), this.GetFormatNO(model.DateNO, model.MaxLong));
-            return str;
+            return string.Format("{0}{1}{2}", model.StartStr, DateTime.Now.ToString("yyyyMMdd"), this.GetFormatNO(model.DateNO, model.MaxLong));
         }
 
         /// <summary>

@@ -69,8 +69,7 @@
         public override bool IsExitsChild(int id)
         {
             // A warehouse counts as having children when it has at least one area.
-            WareAreaDAL wareAreaDAL = new WareAreaDAL();
-            return wareAreaDAL.SelectAreaCountForWareHouse(id) > 0;
+            return new WareAreaDAL().SelectAreaCountForWareHouse(id) > 0;
         }
 
         /// <summary>
