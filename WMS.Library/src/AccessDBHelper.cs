@@ -113,14 +113,14 @@ namespace WMS.Library
         /// <returns>IList<T></returns>
         public override IList<T> QueryForList<T>(string sqlName, object obj)
         {
-            DBAdapter<T> t = new DBAdapter<T>();
+            DBAdapter<T> adapter = new DBAdapter<T>();
             IList<T> list = new List<T>();
             OleDbDataReader dr = null;//返回数据流
             try
             {
                 OleDbCommand cmd = GetCommand(sqlName, obj);
                 dr = cmd.ExecuteReader();
-                list = t.GetList(dr);
+                list = adapter.GetList(dr);
             }
             catch (Exception oe)
             {
@@ -146,14 +146,14 @@ namespace WMS.Library
         /// <returns></returns>
         public override T QueryForModel<T>(string sqlName, object obj)
         {
-            DBAdapter<T> t = new DBAdapter<T>();
+            DBAdapter<T> adapter = new DBAdapter<T>();
             T model = default(T);
             OleDbDataReader dr = null;//返回数据流
             try
             {
                 OleDbCommand cmd = GetCommand(sqlName, obj);
                 dr = cmd.ExecuteReader();
-                model = t.GetModel(dr);
+                model = adapter.GetModel(dr);
             }
             catch (Exception oe)
             {
@@ -179,10 +179,10 @@ namespace WMS.Library
         {
             int retint = 0;//返回int值
             T retobj = default(T);  //初始化返回类型
-            object returnNullString = -10000;
+            object noResultValue = -10000;
             if (retobj is Int32)
             {
-                retobj = (T)returnNullString;//处理没有查询结果返回的情况
+                retobj = (T)noResultValue;//处理没有查询结果返回的情况
             }
             try
             {

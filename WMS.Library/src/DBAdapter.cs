@@ -30,10 +30,10 @@ namespace WMS.Library
                         {
                             if (dr[i] != DBNull.Value)
                             {
-                                PropertyInfo p1 = t.GetType().GetProperty(dr.GetName(i),
+                                PropertyInfo property = t.GetType().GetProperty(dr.GetName(i),
                                     BindingFlags.IgnoreCase | BindingFlags.Instance | BindingFlags.Public);
-                                if (p1 != null)
-                                    p1.SetValue(t, dr[i], null);
+                                if (property != null)
+                                    property.SetValue(t, dr[i], null);
                             }
                         }
                         retList.Add(t);
